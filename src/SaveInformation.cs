@@ -106,7 +106,7 @@ namespace DMX_
             // Same retry rule as SaveDmxAddress.
             if (breakTime > 5)
                 return false;
-            if (((int)myRdmFunctions.SetDeviceLabel(p, responseData, sendData,32) == 2) /*MSG_RESPONSE_ACK_TIMER*/)
+            if (((int)myRdmFunctions.SetDeviceLabel(p, responseData, sendData, (byte)sendData.Length) == 2) /*MSG_RESPONSE_ACK_TIMER*/)
             {
                 return SaveDeviceLabel(p, responseData, sendData, breakTime + 1);
             }
