@@ -185,6 +185,17 @@ namespace DMX_
             Other
         };
         /// <summary>
+        /// Channels per pixel of a pixel bar, by personality: the personality number less 1.
+        /// </summary>
+        public enum ChannelsPersonality
+        {
+            one_channels = 0,
+            two_channels,
+            four_channels,
+            eight_channels,
+            sixteen_channels
+        };
+        /// <summary>
         /// Data type codes used in parameter descriptions. They give the width and signedness of
         /// the value a device returns.
         /// </summary>

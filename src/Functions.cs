@@ -130,20 +130,17 @@ namespace DMX_
             String str = String.Empty;
             switch (i)
             {
-                case (int)Definitions.LampOnMode.LAMP_OFF_MODE:
+                case Definitions.E120LampOnModeOff:
                     str = "Off";
                     break;
-                case (int)Definitions.LampOnMode.LAMP_DMX_MODE:
+                case Definitions.E120LampOnModeDmx:
                     str = "DMX";
                     break;
-                case (int)Definitions.LampOnMode.LAMP_ON_MODE:
+                case Definitions.E120LampOnModeOn:
                     str = "On";
                     break;
-                case (int)Definitions.LampOnMode.LAMP_ON_AFTER_CAL:
+                case Definitions.E120LampOnModeAfterCal:
                     str = "After Calibration";
-                    break;
-                case (int)Definitions.LampOnMode.NOT_DEFINED_LAMP_ON_MODE:
-                    str = String.Empty;
                     break;
             }
             return str;
@@ -253,97 +250,97 @@ namespace DMX_
             String str = String.Empty;
             switch (i)
             {
-                case (int)Definitions.UnitMeasure.Undefined:
+                case Definitions.E120UnitsNone:
                     str = "None";
                     break;
-                case (int)Definitions.UnitMeasure.Centigrade:
+                case Definitions.E120UnitsCentigrade:
                     str = "Centigrade";
                     break;
-                case (int)Definitions.UnitMeasure.VoltsDc:
+                case Definitions.E120UnitsVoltsDc:
                     str = "Volts DC";
                     break;
-                case (int)Definitions.UnitMeasure.VoltsAcPeak:
+                case Definitions.E120UnitsVoltsAcPeak:
                     str = "Volts AC Peak";
                     break;
-                case (int)Definitions.UnitMeasure.VoltsAcRms:
+                case Definitions.E120UnitsVoltsAcRms:
                     str = "Volts AC RMS";
                     break;
-                case (int)Definitions.UnitMeasure.AmpereDc:
+                case Definitions.E120UnitsAmpereDc:
                     str = "Ampere DC";
                     break;
-                case (int)Definitions.UnitMeasure.AmpereAcPeak:
+                case Definitions.E120UnitsAmpereAcPeak:
                     str = "Ampere AC Peak";
                     break;
-                case (int)Definitions.UnitMeasure.AmpereAcRms:
+                case Definitions.E120UnitsAmpereAcRms:
                     str = "Ampere AC RMS";
                     break;
-                case (int)Definitions.UnitMeasure.Hertz:
+                case Definitions.E120UnitsHertz:
                     str = "Hertz";
                     break;
-                case (int)Definitions.UnitMeasure.Ohm:
+                case Definitions.E120UnitsOhm:
                     str = "Ohm";
                     break;
-                case (int)Definitions.UnitMeasure.Watt:
+                case Definitions.E120UnitsWatt:
                     str = "Watt";
                     break;
-                case (int)Definitions.UnitMeasure.Kilogram:
+                case Definitions.E120UnitsKilogram:
                     str = "Kilogram";
                     break;
-                case (int)Definitions.UnitMeasure.Meters:
+                case Definitions.E120UnitsMeters:
                     str = "Meters";
                     break;
-                case (int)Definitions.UnitMeasure.MetersSquared:
+                case Definitions.E120UnitsMetersSquared:
                     str = "Meters Squared";
                     break;
-                case (int)Definitions.UnitMeasure.MetersCubed:
+                case Definitions.E120UnitsMetersCubed:
                     str = "Meters Cubed";
                     break;
-                case (int)Definitions.UnitMeasure.KilogramPerMeterCubed:
+                case Definitions.E120UnitsKilogrammesPerMeterCubed:
                     str = "Kilogram per Meter Cubed";
                     break;
-                case (int)Definitions.UnitMeasure.MetersPerSecond:
+                case Definitions.E120UnitsMetersPerSecond:
                     str = "Meters Per Second";
                     break;
-                case (int)Definitions.UnitMeasure.MetersPerSecondSq:
+                case Definitions.E120UnitsMetersPerSecondSquared:
                     str = "Meters Per Second Squared";
                     break;
-                case (int)Definitions.UnitMeasure.Newton:
+                case Definitions.E120UnitsNewton:
                     str = "Newton";
                     break;
-                case (int)Definitions.UnitMeasure.Joule:
+                case Definitions.E120UnitsJoule:
                     str = "Joule";
                     break;
-                case (int)Definitions.UnitMeasure.Pascal:
+                case Definitions.E120UnitsPascal:
                     str = "Pascal";
                     break;
-                case (int)Definitions.UnitMeasure.Second:
+                case Definitions.E120UnitsSecond:
                     str = "Second";
                     break;
-                case (int)Definitions.UnitMeasure.Degree:
+                case Definitions.E120UnitsDegree:
                     str = "Degree";
                     break;
-                case (int)Definitions.UnitMeasure.Steradian:
+                case Definitions.E120UnitsSteradian:
                     str = "Steradian";
                     break;
-                case (int)Definitions.UnitMeasure.Candela:
+                case Definitions.E120UnitsCandela:
                     str = "Candela";
                     break;
-                case (int)Definitions.UnitMeasure.Lumen:
+                case Definitions.E120UnitsLumen:
                     str = "Lumen";
                     break;
-                case (int)Definitions.UnitMeasure.Lux:
+                case Definitions.E120UnitsLux:
                     str = "Lux";
                     break;
-                case (int)Definitions.UnitMeasure.Ire:
+                case Definitions.E120UnitsIre:
                     str = "Ire";
                     break;
-                case (int)Definitions.UnitMeasure.Byte:
+                case Definitions.E120UnitsByte:
                     str = "Byte";
                     break;
-                case (int)Definitions.UnitMeasure.Percent:
+                case Definitions.E120UnitsPercent:
                     str = "%";
                     break;
-                case (int)Definitions.UnitMeasure.Parts_Per_Thousand:
+                case Definitions.E120UnitsPermill:
                     str = "‰";
                     break;
             }
@@ -354,13 +351,13 @@ namespace DMX_
         {
             switch (v)
             {
-                case (int)Definitions.CommandClassDefines.E120_CC_GET:
+                case Definitions.E120CcGet:
                     return "Get";
-                case (int)Definitions.CommandClassDefines.E120_CC_SET:
+                case Definitions.E120CcSet:
                     return "Set";
                 // A parameter that supports both GET and SET arrives as the two flags ORed
                 // together, so that combination needs its own case.
-                case (int)Definitions.CommandClassDefines.E120_CC_GET | (int)Definitions.CommandClassDefines.E120_CC_SET:
+                case Definitions.E120CcGet | Definitions.E120CcSet:
                     return "Get/Set";
                 default:
                     return "Unknown";
@@ -376,45 +373,45 @@ namespace DMX_
             {
                 case 0:
                     return "None";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg1:
+                case Definitions.E120PrefixDeci:
                     return "Deci";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg2:
+                case Definitions.E120PrefixCenti:
                     return "Centi";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg3:
+                case Definitions.E120PrefixMilli:
                     return "Milli";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg4:
+                case Definitions.E120PrefixMicro:
                     return "Micro";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg5:
+                case Definitions.E120PrefixNano:
                     return "Nano";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg6:
+                case Definitions.E120PrefixPico:
                     return "Pico";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg7:
+                case Definitions.E120PrefixFempto:
                     return "Femto";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg8:
+                case Definitions.E120PrefixAtto:
                     return "Atto";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg9:
+                case Definitions.E120PrefixZepto:
                     return "Zepto";
-                case (int)Definitions.PowersOfPrefix.PowersOfNeg10:
+                case Definitions.E120PrefixYocto:
                     return "Yocto";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos1:
+                case Definitions.E120PrefixDeca:
                     return "Deca";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos2:
+                case Definitions.E120PrefixHecto:
                     return "Hecto";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos3:
+                case Definitions.E120PrefixKilo:
                     return "Kilo";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos4:
+                case Definitions.E120PrefixMega:
                     return "Mega";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos5:
+                case Definitions.E120PrefixGiga:
                     return "Giga";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos6:
+                case Definitions.E120PrefixTerra:
                     return "Tera";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos7:
+                case Definitions.E120PrefixPeta:
                     return "Peta";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos8:
+                case Definitions.E120PrefixExa:
                     return "Exa";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos9:
+                case Definitions.E120PrefixZetta:
                     return "Zetta";
-                case (int)Definitions.PowersOfPrefix.PowersOfPos10:
+                case Definitions.E120PrefixYotta:
                     return "Yotta";
                 default:
                     return "Unknown";

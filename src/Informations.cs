@@ -219,7 +219,7 @@ namespace DMX_
                             // size is shared by every call in the loop and is updated by the
                             // native side, so each later GET is offered whatever length the
                             // previous reply set.
-                            RDMGet(serialNumberPtr, Definitions.GET_PID_DMX_PERSONALITY_DESCRIPTION, 2, dataIn, personality, &size, 200, 0, &responseType);
+                            RDMGet(serialNumberPtr, Definitions.E120DmxPersonalityDescription, 2, dataIn, personality, &size, 200, 0, &responseType);
                             if (responseType == 2)
                             {
                                 ManageGui.MessageBoxNack(personality[1]);
@@ -557,7 +557,7 @@ namespace DMX_
                 for (int i = 1; i < totalPersonality; ++i)
                 {
                     dataIn[0] = (byte)i;
-                    RDMGet(serialNumberPtr, Definitions.GET_PID_DMX_PERSONALITY_DESCRIPTION, 2, dataIn, personality, &size, 200, 0, &responseType);
+                    RDMGet(serialNumberPtr, Definitions.E120DmxPersonalityDescription, 2, dataIn, personality, &size, 200, 0, &responseType);
                     if (responseType == 2)
                     {
                         ManageGui.MessageBoxNack(personality[1]);

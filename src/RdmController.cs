@@ -405,6 +405,24 @@ namespace DMX_
 				this.backgroundWorker3.RunWorkerAsync();
 			}
 		}
+		/// <summary>
+		/// Reads the hex file into 64-byte pages and flashes the checked fixtures on their own
+		/// thread, with the progress window; a hex file that fails its checksum flashes nothing.
+		/// </summary>
+		public void StartFirmwareUpgrade()
+		{
+			try {
+				SetListOfPages(new ManageHexFile(this).ReadFileHex(this.myPathToHexFile, 64));
+			} catch (ArgumentException) {
+				MessageBox.Show("The hex file is corrupt: a record's checksum is wrong. Nothing was flashed.");
+				return;
+			}
+			FlashMyDevice myFlasher = new FlashMyDevice(this, ref myListOfDevices, ref myListOfPage, myGui,
+			                                            ref mylistOfEEdata, listBox1);
+			new Thread(myFlasher.StartFlashRoutine).Start();
+			StartFlashing();
+		}
+
 		public void StartGettingInformation()
 		{
 			if (this.backgroundWorker1.IsBusy) {

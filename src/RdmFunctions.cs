@@ -119,7 +119,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetBootSoftwareVersionLabel(byte* p, byte[] responseBootSoftwareVersion)
         {
-            return GetGeneralRdMfunctions(p, responseBootSoftwareVersion, (int) RdmCodesAvailable.BOOT_SOFTWARE_VERSION_LABEL);
+            return GetGeneralRdMfunctions(p, responseBootSoftwareVersion, Definitions.E120BootSoftwareVersionLabel);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetDeviceHours(byte* p, byte[] responseDeviceHours)
         {
-            return GetGeneralRdMfunctions(p, responseDeviceHours, (int)RdmCodesAvailable.DEVICE_HOURS);
+            return GetGeneralRdMfunctions(p, responseDeviceHours, Definitions.E120DeviceHours);
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetDeviceInfo(byte* p, byte[] responseDeviceInfo)
         {
-            return GetGeneralRdMfunctions(p, responseDeviceInfo, (int)RdmCodesAvailable.DEVICE_INFO);
+            return GetGeneralRdMfunctions(p, responseDeviceInfo, Definitions.E120DeviceInfo);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace DMX_
         public unsafe void GetPersonalityDescription(byte* p, byte[] response, byte[] data)
         {
             // The request declares a 0x20 (32) byte payload taken from data.
-            GetGeneralRdMfunctions(p, response, data, (int)RdmCodesAvailable.DMX_PERSONALITY_DESCRIPTION, 0x20);
+            GetGeneralRdMfunctions(p, response, data, Definitions.E120DmxPersonalityDescription, 0x20);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetDeviceLabel(byte* p, byte[] responseDeviceLabel)
         {
-            return GetGeneralRdMfunctions(p, responseDeviceLabel, (int)RdmCodesAvailable.DEVICE_LABEL);
+            return GetGeneralRdMfunctions(p, responseDeviceLabel, Definitions.E120DeviceLabel);
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetDeviceModelDescription(byte* p, byte[] responseDeviceModel)
         {
-            return GetGeneralRdMfunctions(p, responseDeviceModel, (int)RdmCodesAvailable.DEVICE_MODEL_DESCRIPTION);
+            return GetGeneralRdMfunctions(p, responseDeviceModel, Definitions.E120DeviceModelDescription);
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetDmXpersonality(byte* p, byte[] response)
         {
-            return GetGeneralRdMfunctions(p, response, (int)RdmCodesAvailable.DMX_PERSONALITY);
+            return GetGeneralRdMfunctions(p, response, Definitions.E120DmxPersonality);
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace DMX_
             GetDmXpersonalityDescription(byte* p, byte[] responsePersonalityDescription)
         {
             return GetGeneralRdMfunctions(p, responsePersonalityDescription,
-                (int)RdmCodesAvailable.DMX_PERSONALITY_DESCRIPTION);
+                Definitions.E120DmxPersonalityDescription);
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetIdentifyDevice(byte* p, byte[] responseIdentify)
         {
-            return GetGeneralRdMfunctions(p, responseIdentify, (int)RdmCodesAvailable.IDENTIFY_DEVICE);
+            return GetGeneralRdMfunctions(p, responseIdentify, Definitions.E120IdentifyDevice);
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetLampHours(byte* p, byte[] responseLampHours)
         {
-            return GetGeneralRdMfunctions(p, responseLampHours, (int)RdmCodesAvailable.LAMP_HOURS);
+            return GetGeneralRdMfunctions(p, responseLampHours, Definitions.E120LampHours);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetLampOnMode(byte* p, byte[] responseLampOnMode)
         {
-            return GetGeneralRdMfunctions(p, responseLampOnMode, (int)RdmCodesAvailable.LAMP_ON_MODE);
+            return GetGeneralRdMfunctions(p, responseLampOnMode, Definitions.E120LampOnMode);
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetLampState(byte* p, byte[] responseLampState)
         {
-            return GetGeneralRdMfunctions(p, responseLampState, (int)RdmCodesAvailable.LAMP_STATE);
+            return GetGeneralRdMfunctions(p, responseLampState, Definitions.E120LampState);
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetLampStrikes(byte* p, byte[] responseLampStrikes)
         {
-            return GetGeneralRdMfunctions(p, responseLampStrikes, (int)RdmCodesAvailable.LAMP_STRIKES);
+            return GetGeneralRdMfunctions(p, responseLampStrikes, Definitions.E120LampStrikes);
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetManufacturerLabel(byte* p, byte[] responseManufacturerLabel)
         {
-            return GetGeneralRdMfunctions(p, responseManufacturerLabel, (int)RdmCodesAvailable.MANUFACTURER_LABEL);
+            return GetGeneralRdMfunctions(p, responseManufacturerLabel, Definitions.E120ManufacturerLabel);
         }
 
         /// <summary>
@@ -365,7 +365,7 @@ namespace DMX_
 
             // data carries the two-byte code being described, and the driver overwrites
             // myArrayLength with the reply length returned here.
-            RDMGet(p, (int)RdmCodesAvailable.PARAMETER_DESCRIPTION, 0x02, data, resp, &myArrayLength, 200, 0,
+            RDMGet(p, Definitions.E120ParameterDescription, 0x02, data, resp, &myArrayLength, 200, 0,
                 &pResponseType);
 
             return myArrayLength;
@@ -500,7 +500,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetRealTimeClock(byte* p, byte[] responseRealTimeClock)
         {
-            return GetGeneralRdMfunctions(p, responseRealTimeClock, (int)RdmCodesAvailable.REAL_TIME_CLOCK);
+            return GetGeneralRdMfunctions(p, responseRealTimeClock, Definitions.E120RealTimeClock);
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetSensorValue(byte* p, byte[] resp, byte[] data)
         {
-            return GetGeneralRdMfunctions(p, resp, data, (int)RdmCodesAvailable.SENSOR_VALUE, 0x01);
+            return GetGeneralRdMfunctions(p, resp, data, Definitions.E120SensorValue, 0x01);
         }
 
         /// <summary>
@@ -534,7 +534,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetSupportedParameters(byte* p, byte[] response)
         {
-            return GetGeneralRdMfunctions(p, response, (int)RdmCodesAvailable.SUPPORTED_PARAMETERS);
+            return GetGeneralRdMfunctions(p, response, Definitions.E120SupportedParameters);
         }
 
         /// <summary>
@@ -556,7 +556,7 @@ namespace DMX_
         public unsafe int SetDeviceLabel(byte* p, byte[] responseData,
             byte[] sendDeviceLabel, byte length)
         {
-            return SetGeneralRdMfunctions(p, responseData, sendDeviceLabel, (int)RdmCodesAvailable.DEVICE_LABEL,
+            return SetGeneralRdMfunctions(p, responseData, sendDeviceLabel, Definitions.E120DeviceLabel,
                 length);
         }
 
@@ -569,7 +569,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int SetDevicePersonality(byte* p, byte[] responseData, byte[] sendData)
         {
-            return SetGeneralRdMfunctions(p, responseData, sendData, (int)RdmCodesAvailable.DMX_PERSONALITY);
+            return SetGeneralRdMfunctions(p, responseData, sendData, Definitions.E120DmxPersonality);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int SetIdentifyDevice(byte* p, byte[] responseData, byte[] sendData)
         {
-            return SetGeneralRdMfunctions(p, responseData, sendData, (int)RdmCodesAvailable.IDENTIFY_DEVICE, 1,
+            return SetGeneralRdMfunctions(p, responseData, sendData, Definitions.E120IdentifyDevice, 1,
                 100);
         }
 
@@ -713,7 +713,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int SetStartAddress(byte* p, byte[] responseData, byte[] sendData)
         {
-            return SetGeneralRdMfunctions(p, responseData, sendData, (int)RdmCodesAvailable.DMX_START_ADDRESS);
+            return SetGeneralRdMfunctions(p, responseData, sendData, Definitions.E120DmxStartAddress);
         }
 
         /// <summary>

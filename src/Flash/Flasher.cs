@@ -104,7 +104,7 @@ namespace DMX_.Flash
             byte[] data = new byte[1];
             if (value == true) data[0] = 0x01;
             // data[0] stays 0 when value is false, and that 0 is the exit request.
-            return myRdmFunctions.SetFensazoBootRequest(p, answer, data, 1);
+            return myRdmFunctions.SetEralBootRequest(p, answer, data, 1);
         }
         
 
