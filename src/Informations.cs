@@ -200,6 +200,8 @@ namespace DMX_
                                 manufacturerLabel[0] = 0xff;
                             }
                         }
+                        myRdmFunctions.GetLampOnMode(serialNumberPtr, lampOnMode);
+                        myRdmFunctions.GetIdentifyDevice(serialNumberPtr, identifyDevice);
                         if (myRdmFunctions.GetDmXpersonality(serialNumberPtr, personality) == 2)
                         {
                             ManageGui.MessageBoxNack(personality[1]);
