@@ -60,9 +60,9 @@ namespace DMX_
 			// 
 			// buttonFlash
 			// 
-			this.buttonFlash.Location = new System.Drawing.Point(232, 222);
+			this.buttonFlash.Location = new System.Drawing.Point(192, 222);
 			this.buttonFlash.Name = "buttonFlash";
-			this.buttonFlash.Size = new System.Drawing.Size(140, 28);
+			this.buttonFlash.Size = new System.Drawing.Size(180, 28);
 			this.buttonFlash.Text = "Choose hex file and flash";
 			this.buttonFlash.Click += new EventHandler(this.ButtonFlashClick);
 			// 
