@@ -28,6 +28,7 @@ struct fixture {
     uint8_t uid[6];
     int model, address, personality, personalityCount, parameterCount, sensorCount;
     char description[TEXT], label[TEXT];
+    int labelLength;
     struct personality personalities[MAX_ITEMS];
     struct parameter parameters[MAX_ITEMS];
     struct sensor sensors[MAX_ITEMS];
@@ -75,7 +76,7 @@ static void parse(char *line)
         sscanf(f[0] + 2 * i, "%2hhx", &x->uid[i]);
     x->model = (int)strtol(f[1], NULL, 16);
     snprintf(x->description, TEXT, "%s", f[2]);
-    snprintf(x->label, TEXT, "%s", f[3]);
+    x->labelLength = snprintf(x->label, TEXT, "%s", f[3]);
     x->address = atoi(f[4]);
     x->personality = atoi(f[5]);
     x->personalityCount = split(f[6], ';', items, MAX_ITEMS);
@@ -192,7 +193,8 @@ static int get(struct fixture *x, int pid, const uint8_t *data, uint8_t *r)
     case 0x0081:
         return text(r, 0, "Lighting Vendor");
     case 0x0082:
-        return text(r, 0, x->label);
+        memcpy(r, x->label, x->labelLength);
+        return x->labelLength;
     case 0x00C0:
         return sprintf((char *)r, "Firmware %d.%d", x->softwareMajor, x->softwareMinor);
     case 0x00C1:
@@ -331,9 +333,9 @@ static int set(struct fixture *x, int pid, int length, const uint8_t *data, char
     case 0x0082:
         if (length > TEXT - 1)
             length = TEXT - 1;
-        sprintf(change, "device label '%s' -> '%.*s'", x->label, length, (const char *)data);
+        sprintf(change, "device label '%.*s' -> '%.*s'", x->labelLength, x->label, length, (const char *)data);
         memcpy(x->label, data, length);
-        x->label[length] = 0;
+        x->labelLength = length;
         return ACK;
     case 0x00E0:
         if (data[0] < 1 || data[0] > x->personalityCount)
