@@ -123,7 +123,7 @@ namespace DMX_
 
         /// <summary>
         /// Any value that none of the LampOnMode cases match falls through and returns an empty
-        /// string, the same result as NOT_DEFINED_LAMP_ON_MODE.
+        /// string, the same result as a mode that is not defined.
         /// </summary>
         public String LampOnMode(int i)
         {
