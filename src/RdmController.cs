@@ -846,6 +846,9 @@ namespace DMX_
 
 		void GetParameterValue(object sender, EventArgs e)
 		{
+			// Nothing to read until a parameter is chosen.
+			if (this.treeViewParameters.SelectedNode == null)
+				return;
 			Dispositivo device = myListOfDevices[indexDevices];
 			// The selected node's index is used directly as the index into the device's parameter
 			// list.
