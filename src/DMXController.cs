@@ -32,6 +32,7 @@ namespace DMX_
 		FtEepromNotPresent,
 		FtEepromNotProgrammed,
 		FtInvalidArgs,
+		FtNotSupported,
 		FtOtherError
 	}
 

@@ -101,7 +101,7 @@ namespace DMX_
 
             if (numbersOfDevices > 0) myGui.ListBoxAdd("Getting Devices Informations", listBox);
 
-            for (byte i = 0; i < numbersOfDevices; i++)
+            for (int i = 0; i < numbersOfDevices; i++)
             {
                 // Six bytes hold one 48-bit device id.
                 var devLabel = new byte[6];

@@ -85,7 +85,7 @@ namespace DMX_
         public static extern void RDMTick();
 
         /// <summary>
-        /// Maps an RDM data-type code to a label. Any code outside 1 to 7, including 0, gives "Not
+        /// Maps an RDM data-type code to a label. Any code outside 1 to 8, including 0, gives "Not
         /// Defined".
         /// </summary>
         public String DataType(int i)
@@ -108,10 +108,13 @@ namespace DMX_
                 case 5: //E120_DS_UNSIGNED_WORD
                     str = "Array of Unsigned 16-bit Words";
                     break;
-                case 6:
+                case 6: //E120_DS_SIGNED_WORD
+                    str = "Array of Signed 16-bit Words";
+                    break;
+                case 7: //E120_DS_UNSIGNED_DWORD
                     str = "Array of Unsigned 32-bit Words";
                     break;
-                case 7:
+                case 8: //E120_DS_SIGNED_DWORD
                     str = "Array of Signed 32-bit Words";
                     break;
                 default:

@@ -26,7 +26,6 @@ namespace DMX_
                     // Assumes the GET returned 0 or 1. Any other value would wrap around when cast
                     // to byte.
                     setOnOff[0] = (byte)(1 - isIdentifyOn[0]);
-                    myListOfDevices[indexDevices].SetIdentify(setOnOff);
                     if (myRdmFunctions.SetIdentifyDevice(serialNumberPtr, isIdentifyOn, setOnOff) == 2)
                     {
 

@@ -60,9 +60,9 @@ namespace DMX_
             myGui.ClearNodes(treeView1);
             if (totalDeviceCount > 0)
             {
-                // The loop counter is a byte, so more than 255 devices would wrap it. The
-                // decrement on the removal path relies on wraparound back to the same index.
-                for (byte i = 0; i < totalDeviceCount; i++)
+                // The decrement on the removal path takes i to one below the same index, and the
+                // loop's increment brings it back there.
+                for (int i = 0; i < totalDeviceCount; i++)
                 {
                     
                     byte[] data = new byte[150];
@@ -205,6 +205,7 @@ namespace DMX_
                         if (myRdmFunctions.GetDmXpersonality(serialNumberPtr, personality) == 2)
                         {
                             ManageGui.MessageBoxNack(personality[1]);
+                            personality[1] = 0;
                         }
 
                         // Byte 1 is the count of personalities. The + 1 lets the loop below run
@@ -218,9 +219,9 @@ namespace DMX_
                         for (int j = 1; j < totalPersonality; ++j)
                         {
                             dataIn[0] = (byte)j;
-                            // size is shared by every call in the loop and is updated by the
-                            // native side, so each later GET is offered whatever length the
-                            // previous reply set.
+                            // size is updated by the native side, so it is set back to the
+                            // buffer's capacity before each GET.
+                            size = (uint)sizeInt.Get();
                             RDMGet(serialNumberPtr, Definitions.E120DmxPersonalityDescription, 2, dataIn, personality, &size, 200, 0, &responseType);
                             if (responseType == 2)
                             {
@@ -278,10 +279,10 @@ namespace DMX_
                 myGui.SetLabelText(liveDevices);
                 // Refresh Info
                 numberOfcicles++;
-                if (myListOfDevices.Count < totalDeviceCount)
+                if (liveDevices < myListOfDevices.Count)
                 {
                     if(numberOfcicles <2)
-                    {Get(myListOfDevices, totalDeviceCount, treeView1, treeView2, form, myGui, indexDevices, dmXfootPrintArray);
+                    {return Get(myListOfDevices, myListOfDevices.Count, treeView1, treeView2, form, myGui, indexDevices, dmXfootPrintArray);
                     }
                     myGui.SetButtonsState(true);
                     return false;
@@ -517,9 +518,7 @@ namespace DMX_
                     }
                     else
                     {
-                        // The result is thrown away, so the lamp mode reaches the device only
-                        // through lampOnMode[0] in SetUpData.
-                        myFun.LampOnMode(lampOnMode[0]);
+                        lampOnMode[0] = 0xff;
                     }
                 }
                 if (myRdmFunctions.GetDeviceLabel(serialNumberPtr, devicelabel) == 2)
@@ -549,6 +548,7 @@ namespace DMX_
                 if (myRdmFunctions.GetDmXpersonality(serialNumberPtr, personality) == 2)
                 {
                     ManageGui.MessageBoxNack(personality[1]);
+                    personality[1] = 0;
                 }
 
                 int totalPersonality = personality[1] + 1;
@@ -559,6 +559,7 @@ namespace DMX_
                 for (int i = 1; i < totalPersonality; ++i)
                 {
                     dataIn[0] = (byte)i;
+                    size = (uint)sizeInt.Get();
                     RDMGet(serialNumberPtr, Definitions.E120DmxPersonalityDescription, 2, dataIn, personality, &size, 200, 0, &responseType);
                     if (responseType == 2)
                     {

@@ -108,11 +108,10 @@ namespace DMX_
 
                             paramPdlText[0] = response[i];
                             paramPdlText[1] = response[i + 1];
-                            // The result is the reply length the driver writes back; a nonzero
-                            // length moves i to the next pair.
+                            // The result is the reply length the driver writes back; i moves to
+                            // the next pair whatever it is.
                             var descriptionLength = myRdmFunctions.GetParameterDescritpion(p, resp, paramPdlText);
-                            if (descriptionLength != 0)
-                                i += 2;
+                            i += 2;
 
                             
                             // Reply layout as read here: bytes 0-1 code, 2 PDL size, 3 data type,
@@ -141,8 +140,8 @@ namespace DMX_
                             var desc = Encoding.ASCII.GetString(resp, 20, 130);
 
 
-                            // A reply length of exactly 2 is not stored as a parameter.
-                            if (descriptionLength != 2)
+                            // A reply length of 2 (a NACK) or less is not stored as a parameter.
+                            if (descriptionLength > 2)
                                 myParameter.AddNewParameter(myListOfDevices, indexDevices, uidDevicesName, desc,
                                     paraCodeText, pdlSize, dataType,
                                     commandClass, type, unit, prefix, minValidValue, maxValidValue, defaultValue);

@@ -242,7 +242,7 @@ namespace DMX_
             // The payload is one byte holding 1. This path returns the reply length the driver
             // writes back, not the response type.
             var data = new byte[2];
-            uint responselen = 0;
+            uint responselen = 150;
             data[0] = 1;
             var reply = GetGeneralRdMfunctions(p, response, data, 0x0020,
                 1, responselen);
@@ -410,7 +410,7 @@ namespace DMX_
                         
                     // its a bit field
                     if (parameter.DataType == 1)
-                        value = Convert.ToString(result, 2).PadLeft(length, '0');
+                        value = Convert.ToString(result, 2).PadLeft(length * 8, '0');
                     else
                         value = result.ToString();
                 }
@@ -439,13 +439,12 @@ namespace DMX_
             {
                 var responseData = new byte[150];
                 var paramCode = Convert.ToInt32(paramCodeText, 16);
-                var paramPdl = Convert.ToByte(1);
+                var paramPdl = Convert.ToByte(paramPdlText);
                 if (GetParameterInformations(p, responseData, paramCode, paramPdl) == 2)
                     return -1;
 
-                // Big-endian assembly: the last byte counts 1, the one before it 256, and so on.
-                // With the single byte requested here, the result equals responseData[0]. A
-                // response type of 2 returns -1 instead.
+                // Big-endian assembly: the last byte counts 1, the one before it 256, and so on,
+                // over paramPdl bytes. A response type of 2 returns -1 instead.
                 var result = 0;
                 var pPow256 = new[] { 1, 256, 0x00010000, 0x01000000 };
 
@@ -569,7 +568,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int SetDevicePersonality(byte* p, byte[] responseData, byte[] sendData)
         {
-            return SetGeneralRdMfunctions(p, responseData, sendData, Definitions.E120DmxPersonality);
+            return SetGeneralRdMfunctions(p, responseData, sendData, Definitions.E120DmxPersonality, 1, 200);
         }
 
         /// <summary>
@@ -601,7 +600,8 @@ namespace DMX_
         {
             fixed (byte* p = dev)
             {
-                var sendData = new byte[2];
+                // At least pdl bytes, so the driver never reads past the array.
+                var sendData = new byte[Math.Max((byte)2, byte.Parse(paramPdlText))];
                 var responseData = new byte[150];
                 // 0x096 is 150, the size of responseData.
                 uint responselen = 0x096;
@@ -635,6 +635,11 @@ namespace DMX_
                     sendData[1] = (byte)(paramSetGetValueByte % 256);
                 }
 
+                // parameter is 4 bytes, big-endian too
+                if (paramPdl == 4)
+                    for (var i = 0; i < 4; i++)
+                        sendData[i] = (byte)(paramSetGetValueByte >> (24 - 8 * i));
+
 
                 RDMSet(p, paramCode, paramPdl, sendData, responseData, &responselen, 200, 0,
                     &responseType);
@@ -665,7 +670,8 @@ namespace DMX_
             // Same steps and return values as SetBroadCastPara.
             fixed (byte* p = dev)
             {
-                var sendData = new byte[2];
+                // At least pdl bytes, so the driver never reads past the array.
+                var sendData = new byte[Math.Max((byte)2, byte.Parse(paramPdlText))];
                 var responseData = new byte[150];
                 uint responselen = 0x096;
                 ushort responseType = 0;
@@ -696,6 +702,11 @@ namespace DMX_
                     sendData[1] = (byte)(paramSetGetValueByte % 256);
                 }
 
+                // parameter is 4 bytes, big-endian too
+                if (paramPdl == 4)
+                    for (var i = 0; i < 4; i++)
+                        sendData[i] = (byte)(paramSetGetValueByte >> (24 - 8 * i));
+
 
                 RDMSet(p, paramCode, paramPdl, sendData, responseData, &responselen, 200, 0,
                     &responseType);
@@ -713,7 +724,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int SetStartAddress(byte* p, byte[] responseData, byte[] sendData)
         {
-            return SetGeneralRdMfunctions(p, responseData, sendData, Definitions.E120DmxStartAddress);
+            return SetGeneralRdMfunctions(p, responseData, sendData, Definitions.E120DmxStartAddress, 2, 200);
         }
 
         /// <summary>
@@ -844,7 +855,7 @@ namespace DMX_
             uint myArrayLength = 150;
             ushort pResponseType = 10;
 
-            RDMSet(p, rdMcode, lenght, data, response, &myArrayLength, 100, 0,
+            RDMSet(p, rdMcode, lenght, data, response, &myArrayLength, timeout, 0,
                 &pResponseType);
 
             return pResponseType;
@@ -883,8 +894,9 @@ namespace DMX_
             uint myArrayLength = 150;
             ushort pResponseType = 0;
 
-            // Both GetParameterValue overloads treat a response type of 2 from here as a NACK.
-            RDMGet(p, paramCode, pdl, null, response, &myArrayLength, 200, 0,
+            // Both GetParameterValue overloads treat a response type of 2 from here as a NACK. The
+            // request carries no data; pdl is the length of the value the reply holds.
+            RDMGet(p, paramCode, 0, null, response, &myArrayLength, 200, 0,
                 &pResponseType);
 
             return pResponseType;

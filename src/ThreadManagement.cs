@@ -11,12 +11,14 @@ namespace DMX_
     {
         private bool closeThread = false;
         private bool threadActive = false;
+        private int runningLoops = 0;
         private readonly uint lpThreadId = 0;
         private readonly RdmFunctions myRdmFunctions = new RdmFunctions();
 
         /// <summary>
         /// The port is reset even when no thread was started. The loops only see the flag at their
-        /// next check, so each may run one more pass after this returns.
+        /// next check, so each may run one more pass after this returns; StartThread waits for
+        /// that pass.
         /// </summary>
         public void CloseComunication()
         {
@@ -45,6 +47,7 @@ namespace DMX_
 
                 }
             }
+            Interlocked.Decrement(ref runningLoops);
 
            
 
@@ -73,17 +76,21 @@ namespace DMX_
 
 
         /// <summary>
-        /// Does nothing while the threads are active. closeThread is cleared first, or loops
-        /// started after an earlier close would exit at once.
+        /// Does nothing while the threads are active. The loops of an earlier close end first, or
+        /// they would see the cleared flag and run on beside the new ones. closeThread is cleared
+        /// next, or loops started after an earlier close would exit at once.
         /// </summary>
         public void StartThread()
         {
             if (!threadActive)
             {
+                while (Volatile.Read(ref runningLoops) > 0)
+                    Thread.Sleep(1);
                 closeThread = false;
-                myRdmFunctions.CreateThread(new ThreadStart(TickFun), lpThreadId);      // Questo è un thread dedicato all'invio di Tick
-                             
-                myRdmFunctions.CreateThread(new ThreadStart(CommsFunc), lpThreadId);      // Attiva i thread
+                if (myRdmFunctions.CreateThread(new ThreadStart(TickFun), lpThreadId) != 0)      // Questo è un thread dedicato all'invio di Tick
+                    Interlocked.Increment(ref runningLoops);
+                if (myRdmFunctions.CreateThread(new ThreadStart(CommsFunc), lpThreadId) != 0)      // Attiva i thread
+                    Interlocked.Increment(ref runningLoops);
                 threadActive = true;
             }
 
@@ -99,6 +106,7 @@ namespace DMX_
                 myRdmFunctions.UseRdmTick();      // RDM Tick
                 Thread.Sleep(2);
             }
+            Interlocked.Decrement(ref runningLoops);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace DMX.Tests
 {
     /// <summary>
     /// One test a job of the program, driven through the main window against the stand-in rig:
-    /// 455300000101 (two personalities, boot loader, parameter 0x8003 40..100),
+    /// 455300000101 (two personalities, boot loader, parameters 0x8003 40..100 and 0x8006 of 4 bytes),
     /// 455300000102 (lamp-on mode On, boot loader) and the controller 455300000103 (no boot loader).
     /// </summary>
     [Collection("program")]
@@ -161,17 +161,22 @@ namespace DMX.Tests
                 order(-1).Select(t => t.TrimEnd('\0')).ToArray());
         }
 
+        void SelectParameter(string text) => p.OnUi(() =>
+        {
+            TreeView parameters = p.Control<TreeView>("treeViewParameters");
+            parameters.SelectedNode = parameters.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(text));
+            p.Control<ComboBox>("comboBox2").SelectedIndex = 0;
+        });
+
         [Fact]
         public void ParameterGetAndSetAndAValueOutOfRangeIsNotSent()
         {
             p.Call("ButtonSelectDeviceParamAndSensorPageClick");
             p.SelectDevice(Wash);
-            p.OnUi(() =>
-            {
-                TreeView parameters = p.Control<TreeView>("treeViewParameters");
-                parameters.SelectedNode = parameters.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("Overheat limit"));
-                p.Control<ComboBox>("comboBox2").SelectedIndex = 0;
-            });
+            // Get before any parameter is chosen does nothing.
+            p.OnUi(() => p.Control<TreeView>("treeViewParameters").SelectedNode = null);
+            p.Call("GetParameterValue");
+            SelectParameter("Overheat limit");
             Assert.Equal("40", Text("ParamMinValueText"));
             Assert.Equal("100", Text("ParamMaxValueText"));
             TextBox value = p.Control<TextBox>("ParamSetGetValue");
@@ -185,6 +190,12 @@ namespace DMX.Tests
 
             Assert.Equal("95", Text("ParamSetGetValue"));
             Assert.Equal(95, Read(p.Device(Wash), 0x8003, 2));
+
+            // A 4-byte parameter is sent whole.
+            SelectParameter("Fan run time");
+            p.OnUi(() => value.Text = "70000");
+            p.Call("SetButtonClick");
+            Assert.Equal(70000, Read(p.Device(Wash), 0x8006, 4));
         }
 
         [Fact]
@@ -306,6 +317,9 @@ namespace DMX.Tests
                 new[] { 0x00, 0x01, 0x07, 0x11, 0x16, 0x1A, 0x0B }.Select(myFun.ConvertToPrefix).ToArray());
             Assert.Equal(new[] { "Get", "Set", "Get/Set", "Unknown" },
                 new[] { 1, 2, 3, 0 }.Select(myFun.ConvertToCommandClass).ToArray());
+            Assert.Equal(new[] { "Array of Unsigned 16-bit Words", "Array of Signed 16-bit Words",
+                "Array of Unsigned 32-bit Words", "Array of Signed 32-bit Words", "Not Defined" },
+                new[] { 5, 6, 7, 8, 9 }.Select(myFun.DataType).ToArray());
         }
     }
 }
