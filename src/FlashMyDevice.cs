@@ -98,6 +98,8 @@ namespace DMX_
                 myMainForm.SetTotalNumberOfPages(myListOfPage.Count - 1);
                 //il contatore mi dice quante volte ho provato a mettere il dispositivo in boot
                 int tryToSetInBoot = 0;
+                // The flash total before this device, so a failure adds only its pages left.
+                int flashedBefore = myMainForm.GetTotalNumberOfFlash();
                 // Zero means the device accepted the request; the loop makes up to seven attempts
                 // before giving up.
                 while (SetDeviceInBootloader(tempDevice, true) != 0)
@@ -134,16 +136,16 @@ namespace DMX_
                     // Integer division happens before the float conversion, so 2500 ms shows as 2
                     // s.
                     float intTotalFileInSecond = (myStopWatch.ElapsedMilliseconds / 1000);
-                    // Also integer division: 33 stored pages give 32 / 16 = 2 KB; pages are taken
-                    // as 16 per KB here.
-                    float numberOfPagesInKBytes = (myMainForm.GetTotalNumberOfPages() / 16);
+                    // 33 stored pages give 32 / 16 = 2 KB; pages are taken as 16 per KB here, and
+                    // the division keeps the fraction.
+                    float numberOfPagesInKBytes = (myMainForm.GetTotalNumberOfPages() / 16f);
                     myGui.ListBoxAdd("Flashed " + numberOfPagesInKBytes + " KB in " + intTotalFileInSecond + "s" + ", Speed: " + String.Format("{0:F2}", speedInKB) + "KB/s", listBox1);
                 }
                 else
                 {
-                    // On failure the page count is still added to the flash total so progress
-                    // reaches its end.
-                    myMainForm.SetTotalNumberOfFlash(myMainForm.GetTotalNumberOfFlash() + myListOfPage.Count);
+                    // On failure the device's pages still count in the flash total, once each, so
+                    // progress reaches its end.
+                    myMainForm.SetTotalNumberOfFlash(flashedBefore + myListOfPage.Count);
                 }
             }
         }
@@ -240,9 +242,8 @@ namespace DMX_
             while (addressPage < myListOfPage.Count)
             {
                 // Page count times 1000 over milliseconds times 16 gives KB/s at 16 pages per KB;
-                // 160 pages in 5000 ms gives 2.00. Before the first tick the divisor is zero and
-                // the float result is infinite or NaN.
-                speedInKB = (float)((addressPage * 1000d) / (myStopWatch.ElapsedMilliseconds * 16));
+                // 160 pages in 5000 ms gives 2.00. Before the first tick the speed is 0.
+                speedInKB = myStopWatch.ElapsedMilliseconds == 0 ? 0 : (float)((addressPage * 1000d) / (myStopWatch.ElapsedMilliseconds * 16));
                 myGui.SetListBoxLastLine("Speed: " + String.Format("{0:F2}", speedInKB) + "KB/s", listBox1);
                 // The break time counts consecutive failures across send errors and checksum
                 // mismatches; it is reset to 0 after every good page.

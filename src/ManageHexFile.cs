@@ -56,8 +56,9 @@ namespace DMX_
             {
                 byte[] myOffset = myFirstList[i].GetOffset();
 
-                // Only offset bytes 2 and 3 are used, so addresses are 16-bit (0..65535).
-                int numberOfPage = (myOffset[2] * 256 + myOffset[3]) / bytesPerPage;
+                // Only offset bytes 2 and 3 are used, so addresses are 16-bit (0..65535). The page
+                // of the record's last byte counts, since a record may run into the next page.
+                int numberOfPage = (myOffset[2] * 256 + myOffset[3] + myFirstList[i].GetDimentsion()[0] - 1) / bytesPerPage;
 
                 if (offsetCalculated < numberOfPage) offsetCalculated = numberOfPage;
             }
@@ -94,11 +95,13 @@ namespace DMX_
             for (int i = 0; i < myListOfLines.Count; i++)
             {
 
-                for (int j = 0; j < myListOfLines[i].GetData().Length; j++)//per tutti i dati finchè non raggiungo il limite di bytes di data
+                for (int j = 0; j < myListOfLines[i].GetDimentsion()[0]; j++)//per tutti i dati finchè non raggiungo il limite di bytes di data
                 {                                        //nb l'extended offset è 32 bit e non su un singolo byty
-                  // Only records whose extended offset is zero are written into pages.
+                  // Only records whose extended offset is zero are written into pages, only their
+                  // own bytes, and a byte past the page's end goes on into the next page.
+                  int position = GetPositionInsideThePage(myListOfLines[i].GetOffset(), bytesPerPage) + j;
                   if (myListOfLines[i].GetExtendedOffeset()[0] == 0 && myListOfLines[i].GetExtendedOffeset()[1] == 0)
-                            myListOfPages[GetPageNumber(myListOfLines[i].GetOffset(), bytesPerPage)].SetDataWithIndex(myListOfLines[i].GetData()[j], GetPositionInsideThePage(myListOfLines[i].GetOffset(), bytesPerPage) + j);
+                            myListOfPages[GetPageNumber(myListOfLines[i].GetOffset(), bytesPerPage) + position / bytesPerPage].SetDataWithIndex(myListOfLines[i].GetData()[j], position % bytesPerPage);
                     
                 }
 
@@ -187,7 +190,7 @@ namespace DMX_
         public List<IntelHexPage> ReadFileHex(string pathFile, int bytesPerPage)
         {
             // Characters are read one at a time with the reader's default UTF-8 decoding, into an
-            // array sized by the byte length. This keeps one entry per byte only for ASCII files.
+            // array sized by the byte length; entries past the last character stay null.
             System.IO.BinaryReader breader = new System.IO.BinaryReader(File.Open(pathFile, FileMode.Open));
             long fileSizeBytes = breader.BaseStream.Length;//ipotizzo di non avere un file più grande di 4 giga di dimension
 
@@ -198,8 +201,12 @@ namespace DMX_
 
             long intelHexFileIndex = 0;
 
-            for (intelHexFileIndex = 0; intelHexFileIndex < fileSizeBytes; intelHexFileIndex++)
+            // Stops at the last character, which comes before the last byte when the file holds
+            // multi-byte characters such as a byte order mark.
+            for (intelHexFileIndex = 0; intelHexFileIndex < fileSizeBytes && breader.PeekChar() != -1; intelHexFileIndex++)
                 intelHexFile[intelHexFileIndex] = breader.ReadChar().ToString();
+            // Closed before parsing, which throws on a bad record.
+            breader.Close();
 
             intelHexFileIndex = 0;
 
@@ -238,8 +245,6 @@ namespace DMX_
                 intelHexFileIndex++;
 
             }
-
-            breader.Close();
 
             return CreatePages(myListOfHexLines, bytesPerPage);
               

@@ -260,7 +260,8 @@ namespace DMX.Tests
             });
 
             ProgramFixture.WaitFor(() => p.LogLines().Count(l => l.StartsWith("Flashed ")) > flashed);
-            Assert.Contains("Flashed 1 KB", p.LogLines().Last(l => l.StartsWith("Flashed ")));
+            // 20 program pages: 19 / 16 KB, the fraction kept.
+            Assert.Contains("Flashed " + 19 / 16f + " KB", p.LogLines().Last(l => l.StartsWith("Flashed ")));
             Assert.DoesNotContain(p.LogLines(), l => l.StartsWith("Something Wrong"));
             Assert.Equal(0, Read(p.Device(Cove), 0xFFDF, 1));
         }
@@ -274,6 +275,19 @@ namespace DMX.Tests
             File.WriteAllLines(corrupt, lines);
 
             Assert.Throws<ArgumentException>(() => new ManageHexFile(p.Main).ReadFileHex(corrupt, 64));
+        }
+
+        [Fact]
+        public void ARecordRunningPastAPageGoesOnIntoTheNext()
+        {
+            string hex = Path.GetTempFileName();
+            File.WriteAllLines(hex, new[] { ":100038000102030405060708090A0B0C0D0E0F1030", ":00000001FF" });
+
+            var pages = new ManageHexFile(p.Main).ReadFileHex(hex, 64);
+
+            Assert.Equal(2, pages.Count);
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, pages[0].GetData().Skip(56));
+            Assert.Equal(new byte[] { 9, 10, 11, 12, 13, 14, 15, 16, 0xFF }, pages[1].GetData().Take(9));
         }
 
         [Fact]

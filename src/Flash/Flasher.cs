@@ -175,9 +175,9 @@ namespace DMX_.Flash
                 int checkSum2 = answer[5] * 256 + answer[6];//calcolo checksum
                 if (checkSum == checkSum2)
                 {
-                    // Bytes per millisecond, which is about kB/s. Page length already counts the
-                    // 5-byte header.
-                    aveSpeed = (float)pages[i].Length * (float)i / (float)(stopwatchFirmware.ElapsedMilliseconds);
+                    // Bytes per millisecond, which is about kB/s, over the pages done with this
+                    // one. Page length already counts the 5-byte header.
+                    aveSpeed = (float)pages[i].Length * (float)(i + 1) / (float)(stopwatchFirmware.ElapsedMilliseconds);
                     i++;
                     progressPages.Report(new Tuple<int, bool, float>((i * 100 / pages.Count), true, aveSpeed));
                 }
@@ -195,8 +195,9 @@ namespace DMX_.Flash
                     deltaTimes.Add(new Tuple<int, long>(StaticConstants.MainThreadSleepTime, sWatch.ElapsedMilliseconds));
                     // Every memorySize/numOfStepsToOptimize = 5 confirmed pages the sleep goes up
                     // by (50-20)/10 = 3 ms, so the trial ends after ten steps of 30 ms in total. A
-                    // failed page takes another sample and does not advance the step.
-                    if (((i != 0) && (i % (memorySize / numOfStepsToOptimize) == 0)))
+                    // failed page takes another sample and does not advance the step, nor raise
+                    // the sleep again.
+                    if (((i != 0) && (i % (memorySize / numOfStepsToOptimize) == 0)) && checkSum == checkSum2)
                     {
                         StaticConstants.MainThreadSleepTime += (maxValue - minValue) / numOfStepsToOptimize;// increase the wait time for estimating the correct one
                     }

@@ -53,9 +53,9 @@ namespace DMX_.Flash
             
             if (recordList.Count == 0) throw new ArgumentOutOfRangeException("Record is empty, firmware is not correct");
 
-            // Sized from the first to the last record's start address plus 16, so a final record
-            // longer than 16 bytes would run past the end. Gaps keep the 0xFF erased value.
-            byte[] flashByteArray = new byte[(recordList[recordList.Count - 1].Address - recordList[0].Address) + 16];
+            // Sized from the first to the last record's start address plus that record's length,
+            // and at least 16. Gaps keep the 0xFF erased value.
+            byte[] flashByteArray = new byte[(recordList[recordList.Count - 1].Address - recordList[0].Address) + Math.Max(16, (int)recordList[recordList.Count - 1].ByteCount)];
 
             int firstAddress = recordList[0].Address;
             for (int i = 0; i < flashByteArray.Length; i++)
@@ -78,13 +78,13 @@ namespace DMX_.Flash
                 }
             }
             
-            return MakePages(flashByteArray, bootVersion); //Return the final object
+            return MakePages(flashByteArray, bootVersion, firstAddress); //Return the final object
         }
 
         /// <summary>
         /// Returns a structured Bootloader Flash Memory File
         /// </summary>
-        private List<byte[]> MakePages(byte[] flashByteArray, BootVersion bootVersion)
+        private List<byte[]> MakePages(byte[] flashByteArray, BootVersion bootVersion, int firstAddress)
         {
             List<byte[]> pages = new List<byte[]>();
 
@@ -110,9 +110,9 @@ namespace DMX_.Flash
 
             for (int i = 0; i < pages.Count; i++)
             {
-                // Page addresses count up from FirstFlashMemoryAddress and never from the file's
-                // first address, so the image has to start at that address.
-                int address = i * bootVersion.MemorySizeInKB + bootVersion.FirstFlashMemoryAddress;
+                // Page addresses count up from the image's first address, where its first byte
+                // belongs.
+                int address = i * bootVersion.MemorySizeInKB + firstAddress;
                 pages[i][0] = (byte)((address >> (8 * 3)) & 0xFF);
                 pages[i][1] = (byte)((address >> (8 * 2)) & 0xFF);
                 pages[i][2] = (byte)((address >> (8 * 1)) & 0xFF);
@@ -138,9 +138,8 @@ namespace DMX_.Flash
                 file = reader.ReadToEnd();
             }
 
-            // Only CRLF line endings are removed. A file with LF only leaves newlines inside
-            // records, and the checksum then reads a wrong value.
-            file = file.Replace("\r\n", ""); //Remove Character Return and Line Feed
+            // CRLF and LF-only line endings are both removed.
+            file = file.Replace("\r\n", "").Replace("\n", ""); //Remove Character Return and Line Feed
 
             var records = file.Split(':').ToList(); //Split string into array
             // Everything before the first ':' is dropped. Text there that is not empty is lost
