@@ -23,6 +23,7 @@ namespace DMX_
         private readonly Button button3;
         private readonly Button button1;
         private readonly Label label21;
+        private Font boldFont, regularFont;
         public static int darkRed = 41;
         public static int darkBlue = 44;
         public static int darkGreen = 43;
@@ -57,8 +58,9 @@ namespace DMX_
             }
             else
             {
-                Font boldFont = new Font(treeView1.Font.FontFamily, 9, FontStyle.Bold);//nel main thread aggiorno la form principale
-                Font regularFont = new Font(treeView1.Font.FontFamily, 9, FontStyle.Regular);
+                // Made once and shared by every call, so no font is left behind undisposed.
+                boldFont = boldFont ?? new Font(treeView1.Font.FontFamily, 9, FontStyle.Bold);//nel main thread aggiorno la form principale
+                regularFont = regularFont ?? new Font(treeView1.Font.FontFamily, 9, FontStyle.Regular);
 
                 for (int i = 0; i < treeView1.Nodes.Count; i++)//se è il dispositivo selezionato metto il nome bold
                 {
@@ -93,8 +95,9 @@ namespace DMX_
             {
                 // The font family comes from treeView1, not from the label, so all labels share
                 // the tree's family at size 9.
-                Font boldFont = new Font(treeView1.Font.FontFamily, 9, FontStyle.Bold);//nel main thread aggiorno la form principale
-                Font regularFont = new Font(treeView1.Font.FontFamily, 9, FontStyle.Regular);
+                // Made once and shared by every call, so no font is left behind undisposed.
+                boldFont = boldFont ?? new Font(treeView1.Font.FontFamily, 9, FontStyle.Bold);//nel main thread aggiorno la form principale
+                regularFont = regularFont ?? new Font(treeView1.Font.FontFamily, 9, FontStyle.Regular);
 
                 if (checkbox.Checked == true)//se è selezionata metto il nome bold
                 {
@@ -168,7 +171,12 @@ namespace DMX_
         public void DisplayIndex(List<Dispositivo> myListOfDevices ,bool downloadDataComplete, int indexDevices)
         {
                 treeView2.Nodes.Clear();
-                while (downloadDataComplete == false) ;
+                // The argument is a copy, so the wait reads the form's own flag.
+                while (downloadDataComplete == false)
+                {
+                    System.Threading.Thread.Sleep(10);
+                    downloadDataComplete = form.GetDownloadDataComplete();
+                }
                 // indexDevices must be a valid index into myListOfDevices. Each description goes
                 // through TreeView2Add, which marshals on its own.
                 for (int i = 0; i < myListOfDevices[indexDevices].NumberOfParameters; i++)//in questo codice inizializzo la parte grafica con i parametri del dispoitivo
@@ -292,7 +300,7 @@ namespace DMX_
                      () => {SetCombo1Index(comboBoxIndex, comboBox1);}));
                 }
                 else
-               comboBoxIndex = comboBox1.SelectedIndex;
+               comboBox1.SelectedIndex = comboBoxIndex;
         }
 
         public void SetIdentifyLabel(Label label46, List<Dispositivo> myListOfDevices, int indexDevices)
@@ -324,14 +332,15 @@ namespace DMX_
             {
                 string textBoxFinal=textBox.Text;
 
-                // New text goes before the old text, so the latest message is at the top.
-                textBox.Text = (value + "\n" + textBoxFinal);
-                textBox.SelectionStart = textBox.TextLength;
+                // New text goes before the old text, so the latest message is at the top, where
+                // the view scrolls.
+                textBox.Text = (value + Environment.NewLine + textBoxFinal);
+                textBox.SelectionStart = 0;
                 textBox.ScrollToCaret();
 
                 textBox.Invalidate();
                 textBox.Update();
-                textBox.SelectionStart = textBox.TextLength;
+                textBox.SelectionStart = 0;
                 textBox.ScrollToCaret();
             }
         }

@@ -78,15 +78,14 @@ namespace DMX_
                 // lies within the range; otherwise it keeps its last value.
                 if (maxValueRegistered > 0)
                 {
-                    int currentValue = response[1] * 256 + response[2];
+                    int currentValue = (sbyte)response[1] * 256 + response[2];
                     if (!((currentValue > rangeMaxValue) || (currentValue < rangeMinValue)))
                         SetSensorValue(rangeMinValue, rangeMaxValue, currentValue, maxValueRegistered, minValueRegistered);
                   
                    
 
-                    isThreadOnline[sensorToStop]--;
-
                 }
+                isThreadOnline[sensorToStop]--;
             }
         }
 
@@ -101,10 +100,11 @@ namespace DMX_
 
                
                 // Minimum and Maximum are set before Value, because ProgressBar rejects a value
-                // outside its current range.
-                progressBar1.Minimum = min;
-                progressBar1.Maximum = max;
-                progressBar1.Value = current;
+                // outside its current range. It takes no negative minimum either, so the bar runs
+                // from 0 to max - min, and a value outside the range sits at the nearer end.
+                progressBar1.Minimum = 0;
+                progressBar1.Maximum = max - min;
+                progressBar1.Value = System.Math.Max(0, System.Math.Min(max - min, current - min));
                 label15.Text = "Min Value Registered: "+minRegistered.ToString();
                 label25.Text = "Max Value Registered: " + maxRegisterd.ToString();
 

@@ -582,7 +582,9 @@ namespace DMX_
 				// The information phase starts from whatever percentage discovery reached, so the
 				// bar never jumps backwards.
 				float previousPercentage = float.Parse(this.currentPercentToPrint);
-				while ((this.informationDeviceNumber != this.count - 1) && this.count > 0) {
+				// Also ends when the information routine cancels, having stopped short of the last
+				// device.
+				while ((this.informationDeviceNumber != this.count - 1) && this.count > 0 && !worker.CancellationPending) {
 					WaitMilliseconds(200);
 					// Spreads the remaining range over the devices. With workPerc 10, count 4 and
 					// device index 2: 10 + 90 * 2 / 4 = 55.

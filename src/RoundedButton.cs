@@ -33,10 +33,14 @@ namespace DMX_
             base.OnPaint(e);
 
             RectangleF Rect = new RectangleF(0, 0, this.Width, this.Height);
-            GraphicsPath GraphPath = GetRoundPath(Rect, 20);
             // Rebuilt on every paint so the clip follows the current size; with 20, each corner
-            // curves with radius 10.
-            this.Region = new Region(GraphPath);
+            // curves with radius 10. The path and the region it replaces are disposed.
+            using (GraphicsPath GraphPath = GetRoundPath(Rect, 20))
+            {
+                Region oldRegion = this.Region;
+                this.Region = new Region(GraphPath);
+                oldRegion?.Dispose();
+            }
         }
     }
 }

@@ -69,8 +69,9 @@ namespace DMX_
                     RDMGet(p, 0x200, 1, byteData, response, &maxSize, 200, 0, &responseType);// every time of 200ms.
 
 
-                    // Two bytes, high byte first: 0x01, 0x2C gives 300.
-                    int lowLimit = (response[4] * 256) + response[5];               // sum bytes to get status
+                    // Two bytes, high byte first: 0x01, 0x2C gives 300. The minimum is signed: FF,
+                    // F6 gives -10.
+                    int lowLimit = (sbyte)response[4] * 256 + response[5];               // sum bytes to get status
                     int highLimit = (response[6] * 256) + response[7];              // sum bytes to get status
 
                     myProgressBar.SetProgressBar(myId, init, lowLimit, highLimit, indexDevices, hasProgressBarToStop, isThreadOnline,  myGui);
@@ -115,7 +116,7 @@ namespace DMX_
                         // give -10.
                         int lowLimit = (sbyte)response[4] * 256 + response[5];               // sum bytes to get status
                         int highLimit = (response[6] * 256) + response[7];              // sum bytes to get status
-                        int normalMin = (response[8] * 256) + response[9];               // sum bytes to get status
+                        int normalMin = (sbyte)response[8] * 256 + response[9];               // sum bytes to get status
                         int normalMax = (response[10] * 256) + response[11];              // sum bytes to get status
                         int avaible = response[12];
 

@@ -14,7 +14,8 @@ namespace DMX.Tests
 {
     /// <summary>
     /// One test a job of the program, driven through the main window against the stand-in rig:
-    /// 455300000101 (two personalities, boot loader, parameters 0x8003 40..100 and 0x8006 of 4 bytes),
+    /// 455300000101 (two personalities, boot loader, parameters 0x8003 40..100 and 0x8006 of 4 bytes,
+    /// a second sensor ranging -40..120),
     /// 455300000102 (lamp-on mode On, boot loader) and the controller 455300000103 (no boot loader).
     /// </summary>
     [Collection("program")]
@@ -214,6 +215,21 @@ namespace DMX.Tests
             int current = int.Parse(Text("label28").Substring("Current Value: ".Length));
             Assert.InRange(current, 11, 13);
             Assert.Equal(current, p.OnUi(() => p.Control<ProgressBar>("progressBar1").Value));
+
+            // A sensor whose range starts below zero: the bar runs from -40 to 120.
+            p.SelectDevice(Wash);
+            p.Control<Thread>("mySensorThread").Join();
+            p.OnUi(() =>
+            {
+                TreeView sensors = p.Control<TreeView>("treeViewSensors");
+                sensors.SelectedNode = sensors.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("Outdoor temperature"));
+            });
+            p.Control<Thread>("mySensorThread").Join();
+            Assert.Equal("Min: -40", Text("label26"));
+            current = int.Parse(Text("label28").Substring("Current Value: ".Length));
+            Assert.InRange(current, -10, 30);
+            Assert.Equal(current + 40, p.OnUi(() => p.Control<ProgressBar>("progressBar1").Value));
+            Assert.Equal(160, p.OnUi(() => p.Control<ProgressBar>("progressBar1").Maximum));
         }
 
         [Fact]

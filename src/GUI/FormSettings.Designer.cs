@@ -137,6 +137,11 @@ namespace DMX_.GUI
             // numericUpDownAllAddressesTarget
             // 
             this.numericUpDownAllAddressesTarget.Location = new System.Drawing.Point(166, 177);
+            this.numericUpDownAllAddressesTarget.Maximum = new decimal(new int[] {
+            512,
+            0,
+            0,
+            0});
             this.numericUpDownAllAddressesTarget.Minimum = new decimal(new int[] {
             1,
             0,

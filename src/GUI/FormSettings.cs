@@ -74,8 +74,8 @@ namespace DMX_.GUI
                 deviceAddress[i]=(byte)255;
             // Values go as text. "F0" is the parameter id as two hex digits, and "2" is the data
             // length, matching the two-byte address. The target is limited by the NumericUpDown to
-            // 1 up to its default maximum of 100.
-            myRdmFunctions.SetParameterValue(deviceAddress, numericUpDownAllAddressesTarget.Value.ToString(), 0xf0.ToString("X2"), 2.ToString(), 0.ToString(), 255.ToString());
+            // the DMX start addresses 1 to 512.
+            myRdmFunctions.SetParameterValue(deviceAddress, numericUpDownAllAddressesTarget.Value.ToString(), 0xf0.ToString("X2"), 2.ToString(), 0.ToString(), 512.ToString());
         }
     }
 }
