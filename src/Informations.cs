@@ -32,7 +32,7 @@ namespace DMX_
         /// <summary>
         /// PID that is checked in each device's supported-parameter list to set HasBootloader.
         /// </summary>
-        readonly int bootloaderCode = 0xffdf; // RDM_BOOTLOADER_PIDS
+        readonly int bootloaderCode = Definitions.FensazoBootRequest;
         #endregion
 
         #region /*-- Methods --*/

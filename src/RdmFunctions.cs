@@ -130,7 +130,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetBootSoftwareVersion(byte* p, byte[] responseBootSoftwareVersion)
         {
-            return GetGeneralRdMfunctions(p, responseBootSoftwareVersion, 0x00C1);
+            return GetGeneralRdMfunctions(p, responseBootSoftwareVersion, Definitions.E120BootSoftwareVersionId);
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetEralBootRequest(byte* p, byte[] response)
         {
-            return GetGeneralRdMfunctions(p, response, 0xFFDF);
+            return GetGeneralRdMfunctions(p, response, Definitions.FensazoBootRequest);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int SetEralBootRequest(byte* p, byte[] response, byte[] data, byte lenght)
         {
-            return SetGeneralRdMfunctions(p, response, data, 0xFFDF, lenght, 100);
+            return SetGeneralRdMfunctions(p, response, data, Definitions.FensazoBootRequest, lenght, 100);
             
         }
 
@@ -226,7 +226,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int SendPage(byte* p, byte[] response, byte[] data, byte lenght)
         {
-            var reply = SetGeneralRdMfunctions(p, response, data, 0xF0CB, lenght,150);
+            var reply = SetGeneralRdMfunctions(p, response, data, Constants.FensazoWriteEE, lenght,150);
 
             return reply;
         }
@@ -244,7 +244,7 @@ namespace DMX_
             var data = new byte[2];
             uint responselen = 150;
             data[0] = 1;
-            var reply = GetGeneralRdMfunctions(p, response, data, 0x0020,
+            var reply = GetGeneralRdMfunctions(p, response, data, Definitions.E120QueuedMessage,
                 1, responselen);
 
             return reply;
@@ -409,7 +409,7 @@ namespace DMX_
                     }
                         
                     // its a bit field
-                    if (parameter.DataType == 1)
+                    if (parameter.DataType == Definitions.E120DsBitField)
                         value = Convert.ToString(result, 2).PadLeft(length * 8, '0');
                     else
                         value = result.ToString();
@@ -467,7 +467,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetPowerCicles(byte* p, byte[] responsePowerCicle)
         {
-            return GetGeneralRdMfunctions(p, responsePowerCicle, 0x0405);
+            return GetGeneralRdMfunctions(p, responsePowerCicle, Definitions.E120DevicePowerCycles);
         }
 
         /// <summary>
@@ -522,7 +522,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetSoftwareVersionLabel(byte* p, byte[] responseSoftwareVersion)
         {
-            return GetGeneralRdMfunctions(p, responseSoftwareVersion, 0x00C0);
+            return GetGeneralRdMfunctions(p, responseSoftwareVersion, Definitions.E120SoftwareVersionLabel);
         }
 
         /// <summary>
@@ -757,9 +757,8 @@ namespace DMX_
         /// <param name="response"></param>
         public static unsafe int ResetDeviceState(byte* p, byte[] response)
         {
-            // Unlike most wrappers here, this one is static. It sends the single byte 1 on code
-            // 0x1001.
-            return SetGeneralRdMfunctions(p, response, new byte[] { 1 }, 0x1001, 1, 100);
+            // Unlike most wrappers here, this one is static. It sends the single byte 1.
+            return SetGeneralRdMfunctions(p, response, new byte[] { 1 }, Definitions.E120ResetDevice, 1, 100);
         }
 
         /// <summary>
@@ -791,7 +790,7 @@ namespace DMX_
         {
 
             var response = new byte[150];
-            GetGeneralRdMfunctions(p, response, 0xFFDE);
+            GetGeneralRdMfunctions(p, response, Constants.bootInfo);
             var buffer = new byte[14] ;
             Array.Copy(response, buffer, buffer.Length);
             return new Flash.BootInfo(buffer);

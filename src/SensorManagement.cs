@@ -66,7 +66,7 @@ namespace DMX_
                     byte[] response = new byte[150];
                     // The single data byte is the sensor number.
                     byteData[0] = (byte)init;
-                    RDMGet(p, 0x200, 1, byteData, response, &maxSize, 200, 0, &responseType);// every time of 200ms.
+                    RDMGet(p, Definitions.E120SensorDefinition, 1, byteData, response, &maxSize, 200, 0, &responseType);// every time of 200ms.
 
 
                     // Two bytes, high byte first: 0x01, 0x2C gives 300. The minimum is signed: FF,
@@ -108,7 +108,7 @@ namespace DMX_
                         // Sensors are numbered from 0 up to totalSensor - 1.
                         byteData[0] = (byte)i;
 
-                        RDMGet(p, 0x200, 1, byteData, response, &maxSize, 200, 0, &responseType);// every time of 200ms.
+                        RDMGet(p, Definitions.E120SensorDefinition, 1, byteData, response, &maxSize, 200, 0, &responseType);// every time of 200ms.
                         // The sensor text starts at offset 13, after the twelve fixed bytes and
                         // the recorded-value byte.
                         myGui.TreeView3Add(Encoding.ASCII.GetString(response, 13, (int)maxSize));
