@@ -93,28 +93,28 @@ namespace DMX_
             String str;
             switch (i)
             {
-                case 1: //E120_DS_BIT_FIELD
+                case Definitions.E120DsBitField:
                     str = "Bit Packed";
                     break;
-                case 2: //E120_DS_ASCII
+                case Definitions.E120DsAscii:
                     str = "String";
                     break;
-                case 3: //E120_DS_UNSIGNED_BYTE
+                case Definitions.E120DsUnsignedByte:
                     str = "Array of Unsigned Bytes";
                     break;
-                case 4: //E120_DS_SIGNED_BYTE
+                case Definitions.E120DsSignedByte:
                     str = "Array of Signed Bytes";
                     break;
-                case 5: //E120_DS_UNSIGNED_WORD
+                case Definitions.E120DsUnsignedWord:
                     str = "Array of Unsigned 16-bit Words";
                     break;
-                case 6: //E120_DS_SIGNED_WORD
+                case Definitions.E120DsSignedWord:
                     str = "Array of Signed 16-bit Words";
                     break;
-                case 7: //E120_DS_UNSIGNED_DWORD
+                case Definitions.E120DsUnsignedDword:
                     str = "Array of Unsigned 32-bit Words";
                     break;
-                case 8: //E120_DS_SIGNED_DWORD
+                case Definitions.E120DsSignedDword:
                     str = "Array of Signed 32-bit Words";
                     break;
                 default:
@@ -358,23 +358,18 @@ namespace DMX_
                     return "Get";
                 case Definitions.E120CcSet:
                     return "Set";
-                // A parameter that supports both GET and SET arrives as the two flags ORed
-                // together, so that combination needs its own case.
-                case Definitions.E120CcGet | Definitions.E120CcSet:
+                case Definitions.E120CcGetSet:
                     return "Get/Set";
                 default:
                     return "Unknown";
             }
         }
 
-        /// <summary>
-        /// Prefix code 0 is matched as a literal because the prefix enum has no member for it.
-        /// </summary>
         public String ConvertToPrefix(int v)
         {
             switch (v)
             {
-                case 0:
+                case Definitions.E120PrefixNone:
                     return "None";
                 case Definitions.E120PrefixDeci:
                     return "Deci";
