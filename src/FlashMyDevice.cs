@@ -269,7 +269,7 @@ namespace DMX_
                 int quequeTr = 0; //Per contare quante volte sono andato in coda
                 // A reply of 2 is a send error; the page is retried on the next pass without
                 // polling the queue.
-                if (myRdmFunctions.SendPage(p, queueMessage, data, (byte)data.Length) == 2) //Se mi da in risposta errore
+                if (myRdmFunctions.SendPage(p, queueMessage, data, (byte)data.Length) == Definitions.E120ResponseTypeNackReason) //Se mi da in risposta errore
                 {
                     Console.WriteLine("Couldn't send Page: " + addressPage);
                     Console.WriteLine("Error " + queueMessage[1]);

@@ -16,7 +16,7 @@ namespace DMX_
                 fixed (byte* serialNumberPtr = serialNum)
                 {
                     byte[] isIdentifyOn = new byte[150];
-                    if (myRdmFunctions.GetIdentifyDevice(serialNumberPtr, isIdentifyOn) == 2)
+                    if (myRdmFunctions.GetIdentifyDevice(serialNumberPtr, isIdentifyOn) == Definitions.E120ResponseTypeNackReason)
                     {
                         System.Console.WriteLine("\nDevice " + indexDevices.ToString() + "Description" + isIdentifyOn[0].ToString());
                     }
@@ -26,7 +26,7 @@ namespace DMX_
                     // Assumes the GET returned 0 or 1. Any other value would wrap around when cast
                     // to byte.
                     setOnOff[0] = (byte)(1 - isIdentifyOn[0]);
-                    if (myRdmFunctions.SetIdentifyDevice(serialNumberPtr, isIdentifyOn, setOnOff) == 2)
+                    if (myRdmFunctions.SetIdentifyDevice(serialNumberPtr, isIdentifyOn, setOnOff) == Definitions.E120ResponseTypeNackReason)
                     {
 
                         ManageGui.MessageBoxNack(isIdentifyOn[1]);
@@ -66,7 +66,7 @@ namespace DMX_
 
                 for (int i = 0; i < 5; i++)
                 {
-                    if (myRdmFunctions.SetIdentifyDevice(serialNumberPtr, isIdentifyOn, setOnOff) == 2)
+                    if (myRdmFunctions.SetIdentifyDevice(serialNumberPtr, isIdentifyOn, setOnOff) == Definitions.E120ResponseTypeNackReason)
                     {
                         ManageGui.MessageBoxNack(isIdentifyOn[1]);
                     }

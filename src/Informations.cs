@@ -95,7 +95,7 @@ namespace DMX_
                     fixed (byte* serialNumberPtr = serialNumber)
                     {
                         string uid = String.Empty + serialNumberPtr[0].ToString("X2") + serialNumberPtr[1].ToString("X2") + serialNumberPtr[2].ToString("X2") + serialNumberPtr[3].ToString("X2") + serialNumberPtr[4].ToString("X2") + serialNumberPtr[5].ToString("X2");
-                        if (myRdmFunctions.GetDeviceInfo(serialNumberPtr, data) == 2)
+                        if (myRdmFunctions.GetDeviceInfo(serialNumberPtr, data) == Definitions.E120ResponseTypeNackReason)
                         {
                             ManageGui.MessageBoxNack(data[1]);
                         }
@@ -124,15 +124,15 @@ namespace DMX_
                             myListOfDevices[i].DeviceOnline = true;
                         }
 
-                        if (myRdmFunctions.GetDeviceModelDescription(serialNumberPtr, model) == 2)
+                        if (myRdmFunctions.GetDeviceModelDescription(serialNumberPtr, model) == Definitions.E120ResponseTypeNackReason)
                         {
                             ManageGui.MessageBoxNack(model[1]);
                         }
-                        if (myRdmFunctions.GetSoftwareVersionLabel(serialNumberPtr, software) == 2)
+                        if (myRdmFunctions.GetSoftwareVersionLabel(serialNumberPtr, software) == Definitions.E120ResponseTypeNackReason)
                         {
                             ManageGui.MessageBoxNack(software[1]);
                         }
-                        if (myRdmFunctions.GetDeviceHours(serialNumberPtr, deviceHours) == 2)
+                        if (myRdmFunctions.GetDeviceHours(serialNumberPtr, deviceHours) == Definitions.E120ResponseTypeNackReason)
                         {
                             if (deviceHours[1] != 0)
                             {
@@ -145,7 +145,7 @@ namespace DMX_
                                 deviceHours[0] = 0xff;
                             }
                         }
-                        if (myRdmFunctions.GetPowerCicles(serialNumberPtr, powerCicles) == 2)
+                        if (myRdmFunctions.GetPowerCicles(serialNumberPtr, powerCicles) == Definitions.E120ResponseTypeNackReason)
                         {
                             if (powerCicles[1] != 0)
                             {
@@ -156,7 +156,7 @@ namespace DMX_
                                 powerCicles[0] = 0xff;
                             }
                         }
-                        if (myRdmFunctions.GetBootSoftwareVersion(serialNumberPtr, bootSoftwareVersion) == 2)
+                        if (myRdmFunctions.GetBootSoftwareVersion(serialNumberPtr, bootSoftwareVersion) == Definitions.E120ResponseTypeNackReason)
                         {
                             if (bootSoftwareVersion[1] != 0)
                             {
@@ -167,7 +167,7 @@ namespace DMX_
                                 bootSoftwareVersion[0] = 0xff;
                             }
                         }
-                        if (myRdmFunctions.GetBootSoftwareVersionLabel(serialNumberPtr, bootSoftwareVersionLabel) == 2)
+                        if (myRdmFunctions.GetBootSoftwareVersionLabel(serialNumberPtr, bootSoftwareVersionLabel) == Definitions.E120ResponseTypeNackReason)
                         {
                             if (bootSoftwareVersionLabel[1] != 0)
                             {
@@ -178,7 +178,7 @@ namespace DMX_
                                 bootSoftwareVersionLabel[0] = 0xff;
                             }
                         }
-                        if (myRdmFunctions.GetDeviceLabel(serialNumberPtr, devicelabel) == 2)
+                        if (myRdmFunctions.GetDeviceLabel(serialNumberPtr, devicelabel) == Definitions.E120ResponseTypeNackReason)
                         {
                             if (devicelabel[1] != 0)
                             {
@@ -189,7 +189,7 @@ namespace DMX_
                                 devicelabel[0] = 0xff;
                             }
                         }
-                        if (myRdmFunctions.GetManufacturerLabel(serialNumberPtr, manufacturerLabel) == 2)
+                        if (myRdmFunctions.GetManufacturerLabel(serialNumberPtr, manufacturerLabel) == Definitions.E120ResponseTypeNackReason)
                         {
                             if (manufacturerLabel[1] != 0)
                             {
@@ -202,7 +202,7 @@ namespace DMX_
                         }
                         myRdmFunctions.GetLampOnMode(serialNumberPtr, lampOnMode);
                         myRdmFunctions.GetIdentifyDevice(serialNumberPtr, identifyDevice);
-                        if (myRdmFunctions.GetDmXpersonality(serialNumberPtr, personality) == 2)
+                        if (myRdmFunctions.GetDmXpersonality(serialNumberPtr, personality) == Definitions.E120ResponseTypeNackReason)
                         {
                             ManageGui.MessageBoxNack(personality[1]);
                             personality[1] = 0;
@@ -223,7 +223,7 @@ namespace DMX_
                             // buffer's capacity before each GET.
                             size = (uint)sizeInt.Get();
                             RDMGet(serialNumberPtr, Definitions.E120DmxPersonalityDescription, 2, dataIn, personality, &size, 200, 0, &responseType);
-                            if (responseType == 2)
+                            if (responseType == Definitions.E120ResponseTypeNackReason)
                             {
                                 ManageGui.MessageBoxNack(personality[1]);
                             }
@@ -408,21 +408,21 @@ namespace DMX_
             fixed (byte* serialNumberPtr = serialNumber)
             {
                 string uid = String.Empty + serialNumberPtr[0].ToString("X2") + serialNumberPtr[1].ToString("X2") + serialNumberPtr[2].ToString("X2") + serialNumberPtr[3].ToString("X2") + serialNumberPtr[4].ToString("X2") + serialNumberPtr[5].ToString("X2");
-                if (myRdmFunctions.GetDeviceInfo(serialNumberPtr, data) == 2)
+                if (myRdmFunctions.GetDeviceInfo(serialNumberPtr, data) == Definitions.E120ResponseTypeNackReason)
                 {
                     ManageGui.MessageBoxNack(data[1]);
                 }
                 myListOfDevices[indexDevices].DeviceOnline = true;
 
-                if (myRdmFunctions.GetDeviceModelDescription(serialNumberPtr, model) == 2)
+                if (myRdmFunctions.GetDeviceModelDescription(serialNumberPtr, model) == Definitions.E120ResponseTypeNackReason)
                 {
                     ManageGui.MessageBoxNack(model[1]);
                 }
-                if (myRdmFunctions.GetSoftwareVersionLabel(serialNumberPtr, software) == 2)
+                if (myRdmFunctions.GetSoftwareVersionLabel(serialNumberPtr, software) == Definitions.E120ResponseTypeNackReason)
                 {
                     ManageGui.MessageBoxNack(software[1]);
                 }
-                if (myRdmFunctions.GetDeviceHours(serialNumberPtr, deviceHours) == 2)
+                if (myRdmFunctions.GetDeviceHours(serialNumberPtr, deviceHours) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (deviceHours[1] != 0)
                     {
@@ -433,7 +433,7 @@ namespace DMX_
                         deviceHours[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetLampHours(serialNumberPtr, lampHours) == 2)
+                if (myRdmFunctions.GetLampHours(serialNumberPtr, lampHours) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (lampHours[1] != 0)
                     {
@@ -444,7 +444,7 @@ namespace DMX_
                         lampHours[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetLampStrikes(serialNumberPtr, lampStrikes) == 2)
+                if (myRdmFunctions.GetLampStrikes(serialNumberPtr, lampStrikes) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (lampStrikes[1] != 0)
                     {
@@ -455,7 +455,7 @@ namespace DMX_
                         lampStrikes[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetLampState(serialNumberPtr, lampState) == 2)
+                if (myRdmFunctions.GetLampState(serialNumberPtr, lampState) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (lampState[1] != 0)
                     {
@@ -466,7 +466,7 @@ namespace DMX_
                         lampState[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetPowerCicles(serialNumberPtr, powerCicles) == 2)
+                if (myRdmFunctions.GetPowerCicles(serialNumberPtr, powerCicles) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (powerCicles[1] != 0)
                     {
@@ -477,7 +477,7 @@ namespace DMX_
                         powerCicles[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetRealTimeClock(serialNumberPtr, realTimeClock) == 2)
+                if (myRdmFunctions.GetRealTimeClock(serialNumberPtr, realTimeClock) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (realTimeClock[1] != 0)
                     {
@@ -488,7 +488,7 @@ namespace DMX_
                         realTimeClock[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetBootSoftwareVersion(serialNumberPtr, bootSoftwareVersion) == 2)
+                if (myRdmFunctions.GetBootSoftwareVersion(serialNumberPtr, bootSoftwareVersion) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (bootSoftwareVersion[1] != 0)
                     {
@@ -499,7 +499,7 @@ namespace DMX_
                         bootSoftwareVersion[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetBootSoftwareVersionLabel(serialNumberPtr, bootSoftwareVersionLabel) == 2)
+                if (myRdmFunctions.GetBootSoftwareVersionLabel(serialNumberPtr, bootSoftwareVersionLabel) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (bootSoftwareVersionLabel[1] != 0)
                     {
@@ -510,7 +510,7 @@ namespace DMX_
                         bootSoftwareVersionLabel[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetLampOnMode(serialNumberPtr, lampOnMode) == 2)
+                if (myRdmFunctions.GetLampOnMode(serialNumberPtr, lampOnMode) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (lampOnMode[1] != 0)
                     {
@@ -521,7 +521,7 @@ namespace DMX_
                         lampOnMode[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetDeviceLabel(serialNumberPtr, devicelabel) == 2)
+                if (myRdmFunctions.GetDeviceLabel(serialNumberPtr, devicelabel) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (devicelabel[1] != 0)
                     {
@@ -532,7 +532,7 @@ namespace DMX_
                         devicelabel[0] = 0xff;
                     }
                 }
-                if (myRdmFunctions.GetManufacturerLabel(serialNumberPtr, manufacturerLabel) == 2)
+                if (myRdmFunctions.GetManufacturerLabel(serialNumberPtr, manufacturerLabel) == Definitions.E120ResponseTypeNackReason)
                 {
                     if (manufacturerLabel[1] != 0)
                     {
@@ -545,7 +545,7 @@ namespace DMX_
                 }
                 myRdmFunctions.GetIdentifyDevice(serialNumberPtr, identifyDevice);
 
-                if (myRdmFunctions.GetDmXpersonality(serialNumberPtr, personality) == 2)
+                if (myRdmFunctions.GetDmXpersonality(serialNumberPtr, personality) == Definitions.E120ResponseTypeNackReason)
                 {
                     ManageGui.MessageBoxNack(personality[1]);
                     personality[1] = 0;
@@ -561,7 +561,7 @@ namespace DMX_
                     dataIn[0] = (byte)i;
                     size = (uint)sizeInt.Get();
                     RDMGet(serialNumberPtr, Definitions.E120DmxPersonalityDescription, 2, dataIn, personality, &size, 200, 0, &responseType);
-                    if (responseType == 2)
+                    if (responseType == Definitions.E120ResponseTypeNackReason)
                     {
                         ManageGui.MessageBoxNack(personality[1]);
                     }

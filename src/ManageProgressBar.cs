@@ -56,7 +56,7 @@ namespace DMX_
                 isThreadOnline[sensorToStop]++;
                 // A return of 2 counts as failure: the device is shown not alive and the bar drops
                 // to 0 with the range kept.
-                if (myRdmFunctions.GetSensorValue(devFixed, response, data) == 2)
+                if (myRdmFunctions.GetSensorValue(devFixed, response, data) == Definitions.E120ResponseTypeNackReason)
                 {//acquisisce il valore all'interno del sensore richiesto
                     ManageGui.MessageBoxNack(response[1]);
                     myGui.IsAlive(false, indexDevices);

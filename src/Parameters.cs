@@ -91,7 +91,7 @@ namespace DMX_
 
 
                     // get supported parameters
-                    if (myRdmFunctions.GetSupportedParameters(p, response) == 2)
+                    if (myRdmFunctions.GetSupportedParameters(p, response) == Definitions.E120ResponseTypeNackReason)
                         // its an nack 
                         ManageGui.MessageBoxNack(response[1]);
 

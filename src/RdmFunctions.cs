@@ -392,7 +392,7 @@ namespace DMX_
                 
                 // send a request
                 if (GetParameterInformations(p, responseData,
-                        Convert.ToInt32(parameter.Pid, 16), (byte)length) == 2)
+                        Convert.ToInt32(parameter.Pid, 16), (byte)length) == Definitions.E120ResponseTypeNackReason)
                     return (-1).ToString();
 
                 var result = 0;
@@ -440,7 +440,7 @@ namespace DMX_
                 var responseData = new byte[150];
                 var paramCode = Convert.ToInt32(paramCodeText, 16);
                 var paramPdl = Convert.ToByte(paramPdlText);
-                if (GetParameterInformations(p, responseData, paramCode, paramPdl) == 2)
+                if (GetParameterInformations(p, responseData, paramCode, paramPdl) == Definitions.E120ResponseTypeNackReason)
                     return -1;
 
                 // Big-endian assembly: the last byte counts 1, the one before it 256, and so on,

@@ -78,7 +78,7 @@ namespace DMX_
             // other reply counts as saved.
             if (breakTime > 5)
                 return false;
-            if (((int)myRdmFunctions.SetStartAddress(p, responseData, sendData) == 2) /*MSG_RESPONSE_ACK_TIMER*/)
+            if (myRdmFunctions.SetStartAddress(p, responseData, sendData) == Definitions.E120ResponseTypeNackReason)
             {
                 return SaveDmxAddress(p, responseData, sendData, breakTime + 1);
             }
@@ -92,7 +92,7 @@ namespace DMX_
             // Same retry rule as SaveDmxAddress.
             if (breakTime > 5)
                 return false;
-            if (((int)myRdmFunctions.SetDevicePersonality(p, responseData, sendData) == 2) /*MSG_RESPONSE_ACK_TIMER*/)
+            if (myRdmFunctions.SetDevicePersonality(p, responseData, sendData) == Definitions.E120ResponseTypeNackReason)
             {
                 return SaveDevicePersonality(p, responseData, sendData, breakTime + 1);
             }
@@ -106,7 +106,7 @@ namespace DMX_
             // Same retry rule as SaveDmxAddress.
             if (breakTime > 5)
                 return false;
-            if (((int)myRdmFunctions.SetDeviceLabel(p, responseData, sendData, (byte)sendData.Length) == 2) /*MSG_RESPONSE_ACK_TIMER*/)
+            if (myRdmFunctions.SetDeviceLabel(p, responseData, sendData, (byte)sendData.Length) == Definitions.E120ResponseTypeNackReason)
             {
                 return SaveDeviceLabel(p, responseData, sendData, breakTime + 1);
             }

@@ -154,7 +154,7 @@ namespace DMX_.Flash
                 int tries = 0;
                 // A result of 2 skips the queue read and resends the same page, because i does not
                 // move forward.
-                if (myRdmFunctions.SendPage(p, answer, pages[i], (byte)pages[i].Length) == 2)
+                if (myRdmFunctions.SendPage(p, answer, pages[i], (byte)pages[i].Length) == Definitions.E120ResponseTypeNackReason)
                 {
                     Console.WriteLine("Couldn't send Page: " + i);
                     Console.WriteLine("Error " + answer[1]);
