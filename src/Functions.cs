@@ -160,7 +160,7 @@ namespace DMX_
         public void SetSemaphoreToInitialState(bool[] hasProgressBarToStop, bool[] hasGetStatusToStop)
         {
             // When the routine has finished associates to true all functions to dont have to be interrupted
-            for (int i = 0; i < 50; ++i)
+            for (int i = 0; i < RdmController.MaxDeviceSupported; ++i)
             {
                 hasProgressBarToStop[i] = true;
                 hasGetStatusToStop[i] = true;

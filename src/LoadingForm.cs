@@ -17,8 +17,8 @@ namespace DMX_ {
             progressBar1.ForeColor = System.Drawing.Color.FromArgb(8, 113, 177);//imposto il colore della progress bar
 
             // FromArgb takes red, green, blue in that order, so darkGreen goes second: the colour
-            // is (41, 43, 44).
-            this.BackColor = System.Drawing.Color.FromArgb(darkRed, darkGreen, darkBlue);
+            // is (41, 43, 44), the dark of the main window.
+            this.BackColor = System.Drawing.Color.FromArgb(ManageGui.darkRed, ManageGui.darkGreen, ManageGui.darkBlue);
 
             //se non è nella modalità discovery e la mainform è aperta nascondo la loading form dietro la mainform altrimenti la porto in to
            if (!(myMainForm.IsInDiscovery()) && !(myMainForm.IsTheFormFirstLoad()))
@@ -100,8 +100,5 @@ namespace DMX_ {
         }
 
         #endregion
-        public static int darkRed = 41;
-        public static int darkBlue = 44;
-        public static int darkGreen = 43;
     }
 }

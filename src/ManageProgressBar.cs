@@ -44,7 +44,7 @@ namespace DMX_
 
             // hasProgressBarToStop must hold at least 50 entries. Every slot except this device is
             // flagged to stop.
-            for (int i = 0; i < 50; i++)//interrompe tutte le progress bar delle altre schede tranne la corrente
+            for (int i = 0; i < RdmController.MaxDeviceSupported; i++)//interrompe tutte le progress bar delle altre schede tranne la corrente
                 if (i != sensorToStop) hasProgressBarToStop[i] = true;
 
             System.Console.WriteLine("Set progress Bar codice" + sensorToStop);

@@ -72,10 +72,10 @@ namespace DMX_.GUI
             deviceAddress[1] = (byte)83;
             for(int i=2;i<6;i++)
                 deviceAddress[i]=(byte)255;
-            // Values go as text. "F0" is the parameter id as two hex digits, and "2" is the data
-            // length, matching the two-byte address. The target is limited by the NumericUpDown to
-            // the DMX start addresses 1 to 512.
-            myRdmFunctions.SetParameterValue(deviceAddress, numericUpDownAllAddressesTarget.Value.ToString(), 0xf0.ToString("X2"), 2.ToString(), 0.ToString(), 512.ToString());
+            // Values go as text: the parameter id as two hex digits, and "2" as the data length,
+            // matching the two-byte address. The target is limited by the NumericUpDown to the DMX
+            // start addresses 1 to 512.
+            myRdmFunctions.SetParameterValue(deviceAddress, numericUpDownAllAddressesTarget.Value.ToString(), Definitions.E120DmxStartAddress.ToString("X2"), 2.ToString(), 0.ToString(), Definitions.MaxDmxStartAddress.ToString());
         }
     }
 }
