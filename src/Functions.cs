@@ -181,13 +181,13 @@ namespace DMX_
             myListOfDevices[deviceNumber].DeviceId = uid;
 
             // Two hex digits per byte, so the protocol bytes 01 00 become "0100".
-            myListOfDevices[deviceNumber].RdmProtocolVersion = String.Empty + data[0].ToString("X2") + data[1].ToString("X2");
+            myListOfDevices[deviceNumber].RdmProtocolVersion = data[0].ToString("X2") + data[1].ToString("X2");
             myListOfDevices[deviceNumber].FootPrint = (data[10] << 8) | data[11];
             // The whole 150-byte buffer is decoded, so any trailing zero bytes stay in the string.
             // Only the boot label further down trims them.
             myListOfDevices[deviceNumber].DeviceModelDescription = System.Text.Encoding.UTF8.GetString(model);
             myListOfDevices[deviceNumber].SoftwareVersionId = System.Text.Encoding.UTF8.GetString(software);
-            myListOfDevices[deviceNumber].SoftwareVersion = "V " + (majorVersion).ToString() + "." + (minorVersion).ToString();
+            myListOfDevices[deviceNumber].SoftwareVersion = "V " + majorVersion.ToString() + "." + minorVersion.ToString();
             myListOfDevices[deviceNumber].NumberOfPersonalities = (data[12] << 8) | data[13];
             myListOfDevices[deviceNumber].DmXstartAddress = (data[14] << 8) | data[15];
             myListOfDevices[deviceNumber].SubDeviceCount = (data[16] << 8) | data[17];

@@ -84,9 +84,7 @@ namespace DMX_
                     byte[] bootSoftwareVersion = new byte[150];
                     byte[] bootSoftwareVersionLabel = new byte[150];
 
-                    Intero sizeInt = new Intero();
-                    sizeInt.Set(150);
-                    uint size = (uint)sizeInt.Get();
+                    uint size = 150;
                     ushort responseType = 0;
 
                     byte[] serialNumber = myListOfDevices[i].DevId;
@@ -94,7 +92,7 @@ namespace DMX_
 
                     fixed (byte* serialNumberPtr = serialNumber)
                     {
-                        string uid = String.Empty + serialNumberPtr[0].ToString("X2") + serialNumberPtr[1].ToString("X2") + serialNumberPtr[2].ToString("X2") + serialNumberPtr[3].ToString("X2") + serialNumberPtr[4].ToString("X2") + serialNumberPtr[5].ToString("X2");
+                        string uid = serialNumberPtr[0].ToString("X2") + serialNumberPtr[1].ToString("X2") + serialNumberPtr[2].ToString("X2") + serialNumberPtr[3].ToString("X2") + serialNumberPtr[4].ToString("X2") + serialNumberPtr[5].ToString("X2");
                         if (myRdmFunctions.GetDeviceInfo(serialNumberPtr, data) == Definitions.E120ResponseTypeNackReason)
                         {
                             ManageGui.MessageBoxNack(data[1]);
@@ -103,11 +101,9 @@ namespace DMX_
                         {
                             //if the device is no more active, set this as false
                             // and remove it from the list
-                            Dispositivo verifyDevice = new Dispositivo();
-                            // This assigns the same object, not a copy. Moving it to the end keeps
-                            // it in the list while the indices still to be visited shift down by
-                            // one.
-                            verifyDevice = myListOfDevices[i];
+                            // This is the same object, not a copy. Moving it to the end keeps it
+                            // in the list while the indices still to be visited shift down by one.
+                            Dispositivo verifyDevice = myListOfDevices[i];
                             verifyDevice.DeviceOnline = false;
                             myListOfDevices.Remove(myListOfDevices[i]);
                             myListOfDevices.Add(verifyDevice);
@@ -221,7 +217,7 @@ namespace DMX_
                             dataIn[0] = (byte)j;
                             // size is updated by the native side, so it is set back to the
                             // buffer's capacity before each GET.
-                            size = (uint)sizeInt.Get();
+                            size = 150;
                             RDMGet(serialNumberPtr, Definitions.E120DmxPersonalityDescription, 2, dataIn, personality, &size, 200, 0, &responseType);
                             if (responseType == Definitions.E120ResponseTypeNackReason)
                             {
@@ -233,7 +229,6 @@ namespace DMX_
                         }
 
                         myFun.SetUpData(myListOfDevices, i, data, software, model, uid, deviceHours, lampHours, lampStrikes, lampState, powerCicles, realTimeClock, bootSoftwareVersion, bootSoftwareVersionLabel, lampOnMode, devicelabel, manufacturerLabel, identifyDevice);
-                        FootPrint myFootPrint = new FootPrint();
                         // Starts the routine for the supported parameters
                         form.StartSupportedParametersRoutine(indexDevices);
 
@@ -398,16 +393,14 @@ namespace DMX_
             byte[] bootSoftwareVersionLabel = new byte[150];
 
 
-            Intero sizeInt = new Intero();
-            sizeInt.Set(150);
-            uint size = (uint)sizeInt.Get();
+            uint size = 150;
             ushort responseType = 0;
 
             byte[] serialNumber = myListOfDevices[indexDevices].DevId;
 
             fixed (byte* serialNumberPtr = serialNumber)
             {
-                string uid = String.Empty + serialNumberPtr[0].ToString("X2") + serialNumberPtr[1].ToString("X2") + serialNumberPtr[2].ToString("X2") + serialNumberPtr[3].ToString("X2") + serialNumberPtr[4].ToString("X2") + serialNumberPtr[5].ToString("X2");
+                string uid = serialNumberPtr[0].ToString("X2") + serialNumberPtr[1].ToString("X2") + serialNumberPtr[2].ToString("X2") + serialNumberPtr[3].ToString("X2") + serialNumberPtr[4].ToString("X2") + serialNumberPtr[5].ToString("X2");
                 if (myRdmFunctions.GetDeviceInfo(serialNumberPtr, data) == Definitions.E120ResponseTypeNackReason)
                 {
                     ManageGui.MessageBoxNack(data[1]);
@@ -559,7 +552,7 @@ namespace DMX_
                 for (int i = 1; i < totalPersonality; ++i)
                 {
                     dataIn[0] = (byte)i;
-                    size = (uint)sizeInt.Get();
+                    size = 150;
                     RDMGet(serialNumberPtr, Definitions.E120DmxPersonalityDescription, 2, dataIn, personality, &size, 200, 0, &responseType);
                     if (responseType == Definitions.E120ResponseTypeNackReason)
                     {
@@ -569,7 +562,6 @@ namespace DMX_
                 }
 
                 myFun.SetUpData(myListOfDevices, indexDevices, data, software, model, uid, deviceHours, lampHours, lampStrikes, lampState, powerCicles, realTimeClock, bootSoftwareVersion, bootSoftwareVersionLabel, lampOnMode, devicelabel, manufacturerLabel, identifyDevice);
-                FootPrint myFootPrint = new FootPrint();
                 // Starts the routine for the supported parameters
                 form.StartSupportedParametersRoutine(indexDevices);
 

@@ -86,7 +86,7 @@ namespace DMX_
                 {
                     // The first six bytes of DevId become twelve upper-case hex digits, so 12 34
                     // 56 78 9A BC gives "123456789ABC". DevId must hold at least six bytes.
-                    var uidDevicesName = string.Empty + p[0].ToString("X2") + p[1].ToString("X2") + p[2].ToString("X2")
+                    var uidDevicesName = p[0].ToString("X2") + p[1].ToString("X2") + p[2].ToString("X2")
                                          + p[3].ToString("X2") + p[4].ToString("X2") + p[5].ToString("X2");
 
 

@@ -87,8 +87,7 @@ namespace DMX_
         public unsafe uint CreateThread(ThreadStart myfun,
             uint lpThreadId)
         {
-            uint OutThreadId;
-            return CreateThread(null, 0, myfun, null, 0, out OutThreadId);
+            return CreateThread(null, 0, myfun, null, 0, out _);
         }
 
         /// <summary>
@@ -107,8 +106,7 @@ namespace DMX_
         /// <returns></returns>
         public int DeviceCount()
         {
-            var count = GetDeviceCount();
-            return count;
+            return GetDeviceCount();
         }
 
         /// <summary>
@@ -226,9 +224,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int SendPage(byte* p, byte[] response, byte[] data, byte lenght)
         {
-            var reply = SetGeneralRdMfunctions(p, response, data, Constants.FensazoWriteEE, lenght,150);
-
-            return reply;
+            return SetGeneralRdMfunctions(p, response, data, Constants.FensazoWriteEE, lenght,150);
         }
 
         /// <summary>
@@ -242,12 +238,9 @@ namespace DMX_
             // The payload is one byte holding 1. This path returns the reply length the driver
             // writes back, not the response type.
             var data = new byte[2];
-            uint responselen = 150;
             data[0] = 1;
-            var reply = GetGeneralRdMfunctions(p, response, data, Definitions.E120QueuedMessage,
-                1, responselen);
-
-            return reply;
+            return GetGeneralRdMfunctions(p, response, data, Definitions.E120QueuedMessage,
+                1, 150);
         }
 
         /// <summary>
@@ -476,8 +469,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe int GetRdmDiscovery(byte continous, byte* ready, byte* message)
         {
-            var status = RDMDiscovery(continous, ready, message);
-            return status;
+            return RDMDiscovery(continous, ready, message);
         }
 
         /// <summary>
@@ -603,8 +595,7 @@ namespace DMX_
                 // At least pdl bytes, so the driver never reads past the array.
                 var sendData = new byte[Math.Max((byte)2, byte.Parse(paramPdlText))];
                 var responseData = new byte[150];
-                // 0x096 is 150, the size of responseData.
-                uint responselen = 0x096;
+                uint responselen = 150;
                 ushort responseType = 0;
 
                 // convert the values                
@@ -673,7 +664,7 @@ namespace DMX_
                 // At least pdl bytes, so the driver never reads past the array.
                 var sendData = new byte[Math.Max((byte)2, byte.Parse(paramPdlText))];
                 var responseData = new byte[150];
-                uint responselen = 0x096;
+                uint responselen = 150;
                 ushort responseType = 0;
 
                 // convert the values
