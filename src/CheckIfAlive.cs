@@ -13,11 +13,10 @@ namespace DMX_
         /// </summary>
         public unsafe void Check(byte[] dev, int indexDevices, bool[] hasGetStatusToStop, ManageGui myGui)
         {
-            int index = indexDevices;
             byte[] queueMessage = new byte[150];
             fixed (byte* tempDevice = dev)
             {
-                while (!hasGetStatusToStop[index])
+                while (!hasGetStatusToStop[indexDevices])
                 {
                     myRdmFunctions.GetIdentifyDevice(tempDevice, queueMessage);
                     myGui.IsAlive((myRdmFunctions.GetIdentifyDevice(tempDevice, queueMessage) == 0), indexDevices);

@@ -95,8 +95,7 @@ namespace DMX_
 
             for (var x = 0; x < numbersOfDevices; x++)
             {
-                var myDevice = new Dispositivo();
-                myListOfDevices.Add(myDevice);
+                myListOfDevices.Add(new Dispositivo());
             }
 
             if (numbersOfDevices > 0) myGui.ListBoxAdd("Getting Devices Informations", listBox);

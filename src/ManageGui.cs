@@ -388,19 +388,15 @@ namespace DMX_
                 // this is the line that turns red when Identify is on.
                 treeView1.Nodes[i].Nodes.Add(myListOfDevices[i].DeviceId);//nel vettore id degli oggetti salvo
 
-                Font regularFont;
-                Font nameFont;
                 // Device 0 starts bold, matching the selected-device style UpdateFontTreeview
                 // applies; every other device starts regular.
                 if (i != 0)
                 { 
-                    treeView1.Nodes[i].NodeFont = regularFont = new Font(treeView1.Font.FontFamily, 9, FontStyle.Regular);//inizialmente setto il nome
-                    nameFont = regularFont;
+                    treeView1.Nodes[i].NodeFont = new Font(treeView1.Font.FontFamily, 9, FontStyle.Regular);//inizialmente setto il nome
                 }
                 else
                 {
-                    treeView1.Nodes[i].NodeFont = regularFont = new Font(treeView1.Font.FontFamily, 9, FontStyle.Bold);//inizialmente setto il nome
-                    nameFont = regularFont;
+                    treeView1.Nodes[i].NodeFont = new Font(treeView1.Font.FontFamily, 9, FontStyle.Bold);//inizialmente setto il nome
                 }
 
                 

@@ -40,20 +40,18 @@ namespace DMX_
 
 
 
-            int sensorToStop = indexDevices;
-
             // hasProgressBarToStop must hold at least 50 entries. Every slot except this device is
             // flagged to stop.
             for (int i = 0; i < RdmController.MaxDeviceSupported; i++)//interrompe tutte le progress bar delle altre schede tranne la corrente
-                if (i != sensorToStop) hasProgressBarToStop[i] = true;
+                if (i != indexDevices) hasProgressBarToStop[i] = true;
 
-            System.Console.WriteLine("Set progress Bar codice" + sensorToStop);
+            System.Console.WriteLine("Set progress Bar codice" + indexDevices);
             data[0] = (byte)init;//sensore richeisto
 
             fixed (byte* devFixed = dev)
             {
 
-                isThreadOnline[sensorToStop]++;
+                isThreadOnline[indexDevices]++;
                 // A return of 2 counts as failure: the device is shown not alive and the bar drops
                 // to 0 with the range kept.
                 if (myRdmFunctions.GetSensorValue(devFixed, response, data) == Definitions.E120ResponseTypeNackReason)
@@ -85,7 +83,7 @@ namespace DMX_
                    
 
                 }
-                isThreadOnline[sensorToStop]--;
+                isThreadOnline[indexDevices]--;
             }
         }
 

@@ -751,17 +751,9 @@ namespace DMX_
 
 		void Form1_SizeChanged(object sender, EventArgs e)
 		{
-			string width = this.Width.ToString();
-			int wid = int.Parse(width);
-
-			string height = Height.ToString();
-			int hei = int.Parse(height);
-
 			// Keeps label2 centred-right as the window resizes. With width 1263 and height 729 it
 			// lands at (707, 60).
-			int lbl1width = ((wid / 2) + 76);
-			int lbl1Height = (hei / 12);
-			this.label2.Location = new System.Drawing.Point(lbl1width, lbl1Height);
+			this.label2.Location = new System.Drawing.Point(this.Width / 2 + 76, this.Height / 12);
 		}
 
 		void ButtonUpgradeFirmwareClick(object sender, EventArgs e)

@@ -24,7 +24,6 @@ namespace DMX_
                 {
                     byte[] response = new byte[150],
                            sendData = new byte[150];
-                   var i = 0;
                     // The combo box is zero-based and personalities start at 1, so the first entry
                     // sends 1.
                     comboBoxIndex++;
@@ -33,37 +32,28 @@ namespace DMX_
                         sendData[0] = (byte)comboBoxIndex;
                         if (myListOfDevices[indexDevices].PersonalityNumber != comboBoxIndex)
                             if (SaveDevicePersonality(myId, response, sendData, 0))
-                            {
                                 myListOfDevices[indexDevices].PersonalityNumber = comboBoxIndex;
-                                i++;
-                            }
 
 
 
                     int dmxAddress = int.Parse(numericUpDown1);
                     // High byte first: address 300 is sent as 1, 44.
-                    sendData[0] = (byte)((dmxAddress) / 256);
+                    sendData[0] = (byte)(dmxAddress / 256);
 
                     sendData[1] = (byte)(dmxAddress % 256);
 
-                    if (myListOfDevices[indexDevices].DmXstartAddress != int.Parse(numericUpDown1))
+                    if (myListOfDevices[indexDevices].DmXstartAddress != dmxAddress)
                         if (SaveDmxAddress(myId, response, sendData, 0))
-                        {
-                            myListOfDevices[indexDevices].DmXstartAddress = int.Parse(numericUpDown1);
-                            i++;
-                        }
+                            myListOfDevices[indexDevices].DmXstartAddress = dmxAddress;
 
                     // ASCII encoding turns any non-ASCII character into '?'.
-                    byte[] myFinalSend = System.Text.Encoding.ASCII.GetBytes(textBox16.Substring(0, textBox16.Length));
+                    byte[] myFinalSend = System.Text.Encoding.ASCII.GetBytes(textBox16);
 
                     // NULs at either end are ignored, so a NUL-padded label equals the same text
                     // unpadded.
                     if (myListOfDevices[indexDevices].DeviceLabel.Trim('\0') != textBox16.Trim('\0'))
                         if (SaveDeviceLabel(myId, response, myFinalSend, 0))
-                        {
                             myListOfDevices[indexDevices].DeviceLabel = textBox16;
-                            i++;
-                        }
                         
                 // Both pages are refreshed even when nothing was written.
                 myForm.SetTextFieldsPage1(indexDevices);    // set the text at the corresponding index

@@ -51,7 +51,6 @@ namespace DMX_
         public unsafe void DisplaySensor(List<Dispositivo> myListOfDevices, int indexDevices, int totalSensor, int init, ManageGui myGui,  bool[] hasProgressBarToStop, int currentState, bool[] hasGetStatusToStop, int[] isThreadOnline) // Read sensors until all sensors have been read
         {
             myProgressBar = new ManageProgressBar(form, label15, label25, label26, label27, label28, progressBar1);
-            Functions myFunctions = new Functions();
             {
                 byte[] myId = myListOfDevices[indexDevices].DevId;
                 // Pins DevId so the native call gets a pointer that stays valid for its whole

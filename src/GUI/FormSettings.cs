@@ -68,10 +68,10 @@ namespace DMX_.GUI
             // device with the manufacturer part given in the first two bytes, so one request
             // reaches every fixture.
             byte[] deviceAddress = new byte[6];
-            deviceAddress[0] = (byte)69;
-            deviceAddress[1] = (byte)83;
+            deviceAddress[0] = 69;
+            deviceAddress[1] = 83;
             for(int i=2;i<6;i++)
-                deviceAddress[i]=(byte)255;
+                deviceAddress[i]=255;
             // Values go as text: the parameter id as two hex digits, and "2" as the data length,
             // matching the two-byte address. The target is limited by the NumericUpDown to the DMX
             // start addresses 1 to 512.
