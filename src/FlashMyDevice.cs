@@ -206,8 +206,7 @@ namespace DMX_
         /// </summary>
         private static byte[] BuilData(IntelHexPage myPage)
         {
-            byte[] data;
-            data = new byte[5 + myPage.GetData().Length];
+            byte[] data = new byte[5 + myPage.GetData().Length];
             for (int i = 0; i < 4; i++)
             {
                 data[i] = myPage.GetOffset()[i];
@@ -273,7 +272,7 @@ namespace DMX_
                 {
                     Console.WriteLine("Couldn't send Page: " + addressPage);
                     Console.WriteLine("Error " + queueMessage[1]);
-                    myMainForm.SetBreakTime((myMainForm.GetBreakTime() + 1));
+                    myMainForm.SetBreakTime(myMainForm.GetBreakTime() + 1);
                 }
                 else
                 {
@@ -289,14 +288,14 @@ namespace DMX_
                     int SumCode = queueMessage[5] * 256 + queueMessage[6];
                     if (dataArraySumm == SumCode)
                     {
-                        myMainForm.SetTotalNumberOfFlash((myMainForm.GetTotalNumberOfFlash() + 1));
+                        myMainForm.SetTotalNumberOfFlash(myMainForm.GetTotalNumberOfFlash() + 1);
                         addressPage++; //Incremento il numero della page
                         myMainForm.SetBreakTime(0);
 
                     }
                     else
                     {
-                        myMainForm.SetBreakTime((myMainForm.GetBreakTime() + 1));
+                        myMainForm.SetBreakTime(myMainForm.GetBreakTime() + 1);
                     }
                     Wait(StaticConstants.WaitAfterQueue);
                 }

@@ -14,7 +14,7 @@ namespace DMX_
         private byte dataType;
         private byte[] data = Enumerable.Repeat((byte)0xFF, 64).ToArray();
         private byte[] dimension = new byte[1];
-        private byte[] offset = new byte[2 * 2];
+        private byte[] offset = new byte[4];
 
         public byte[] GetChecksum()
         {

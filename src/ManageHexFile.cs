@@ -66,7 +66,7 @@ namespace DMX_
             return offsetCalculated;
 
         }
-        private int GetPageOffset(int numberOfPage, int bytesPerPage) => (numberOfPage * bytesPerPage);
+        private int GetPageOffset(int numberOfPage, int bytesPerPage) => numberOfPage * bytesPerPage;
 
 
         private void CreateNpages(List<IntelHexPage> myListOfPages, int numberOfPages, int bytesPerPage)
@@ -199,7 +199,7 @@ namespace DMX_
 
             myListOfHexLines = new List<IntelHexPage>();
 
-            long intelHexFileIndex = 0;
+            long intelHexFileIndex;
 
             // Stops at the last character, which comes before the last byte when the file holds
             // multi-byte characters such as a byte order mark.

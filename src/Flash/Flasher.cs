@@ -177,7 +177,7 @@ namespace DMX_.Flash
                 {
                     // Bytes per millisecond, which is about kB/s, over the pages done with this
                     // one. Page length already counts the 5-byte header.
-                    aveSpeed = (float)pages[i].Length * (float)(i + 1) / (float)(stopwatchFirmware.ElapsedMilliseconds);
+                    aveSpeed = (float)pages[i].Length * (i + 1) / stopwatchFirmware.ElapsedMilliseconds;
                     i++;
                     progressPages.Report(new Tuple<int, bool, float>((i * 100 / pages.Count), true, aveSpeed));
                 }

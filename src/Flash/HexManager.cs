@@ -188,7 +188,7 @@ namespace DMX_.Flash
             recordType = (RecordType)Convert.ToByte(record.Substring(6, 2), 16);
 
             //Calculate lenth of data array
-            data = new byte[(int)byteCount];
+            data = new byte[byteCount];
 
             //Get all data bytes
             for (int i = 0; i < byteCount; i++)
