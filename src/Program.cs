@@ -26,9 +26,9 @@ namespace DMX_
             // This one six-byte array is handed to both forms, so a reply written by either is
             // visible to both.
             byte[] currentReply = new byte[6];
-            DmXcontrollerForm first = new DmXcontrollerForm(DLLManagement, initializeStructure, currentReply);
-            RdmController second = new RdmController(first, DLLManagement, initializeStructure, currentReply);
-            MultiFormContext multiFormContext = new MultiFormContext(first, second);
+            DmXcontrollerForm dmxForm = new DmXcontrollerForm(DLLManagement, initializeStructure, currentReply);
+            RdmController mainForm = new RdmController(dmxForm, DLLManagement, initializeStructure, currentReply);
+            MultiFormContext multiFormContext = new MultiFormContext(dmxForm, mainForm);
 
             // Start the application with the multiForm context
             Application.Run(multiFormContext);

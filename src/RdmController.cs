@@ -65,7 +65,7 @@ namespace DMX_
 		int count;
 		int[] dmxFootPrintAddress;
 		bool downloadDataComplete;
-		readonly DmXcontrollerForm frm2;
+		readonly DmXcontrollerForm myDmxForm;
 		int indexDevices;
 		int indexParameters;
 		bool isInDiscovery;
@@ -87,7 +87,7 @@ namespace DMX_
 		Form1 myCheckForm;
 		ListView myCheckedListview;
 		List<IntelHexPage> mylistOfEEdata;
-		readonly byte[] dev;
+		readonly byte[] myReply;
 		bool informationFailed;
 		int flashingdevices;
 		int checkedFlashItems;
@@ -103,7 +103,7 @@ namespace DMX_
 		/// Costruttore
 		/// </summary>
 		public RdmController(DmXcontrollerForm form, ThreadManagement myThread, InitializeStructure myStructure,
-		                    byte[] dev)
+		                    byte[] myReply)
 		{
 			// Controls must exist before any property below is set, so this call comes first.
 			InitializeComponent();
@@ -111,10 +111,10 @@ namespace DMX_
 			comboBoxOrderBy.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.numDevicesFound = 0;
 			InitializeGui();
-			this.frm2 = form;
+			this.myDmxForm = form;
 			this.myThread = myThread;
 			this.myStructure = myStructure;
-			this.dev = dev;
+			this.myReply = myReply;
 			AddComboBoxSet();
 			// These helpers take the list box and trees, so they are created after
 			// InitializeComponent.
@@ -139,7 +139,7 @@ namespace DMX_
 
 		public void DiscoveryFun()
 		{
-			SetUpComboBox1();
+			SetUpComboBoxOrderBy();
 			StartDiscoveryForm();
 			// Discovery runs on its own thread so the UI thread can keep pumping the progress
 			// dialog.
@@ -710,10 +710,10 @@ namespace DMX_
 			// Sensor polling and RDM communication stop before the DMX form takes over the bus.
 			this.mySensorThread?.Abort();
 			myThread.CloseComunication();
-			if (frm2 != null) {
-				this.frm2.ShowMyForm();
-				this.frm2.Show();
-				this.frm2.StartDMX();
+			if (myDmxForm != null) {
+				this.myDmxForm.ShowMyForm();
+				this.myDmxForm.Show();
+				this.myDmxForm.StartDMX();
 			}
 		}
 
@@ -749,7 +749,7 @@ namespace DMX_
 		}
 
 
-		void Form1_SizeChanged(object sender, EventArgs e)
+		void RdmController_SizeChanged(object sender, EventArgs e)
 		{
 			// Keeps label2 centred-right as the window resizes. With width 1263 and height 729 it
 			// lands at (707, 60).
@@ -937,11 +937,11 @@ namespace DMX_
 				                      this.myGui, this.PersonalityBox, this.PersonalityBox.SelectedIndex);
 
 
-				UpdateTreeView1(myDeviceNumber);
+				UpdateTreeViewDeviceList(myDeviceNumber);
 			}
 		}
 
-		void TreeView1_Click(object sender, EventArgs e)
+		void TreeViewDeviceList_Click(object sender, EventArgs e)
 		{
 			// The context menu only appears when at least one device is listed.
 			if (treeViewDeviceList.Nodes.Count > 0)
@@ -951,7 +951,7 @@ namespace DMX_
 		}
 
 
-		void TreeView1AfterSelect(object sender, TreeViewEventArgs e)
+		void TreeViewDeviceListAfterSelect(object sender, TreeViewEventArgs e)
 		{
 			Console.WriteLine("\n\rNodo numero" + e.Node.Index);
 			// Selections are ignored until the download completes and while the list is being
@@ -978,7 +978,7 @@ namespace DMX_
 			}
 		}
 
-		void SetUpComboBox1()
+		void SetUpComboBoxOrderBy()
 		{
 			this.comboBoxOrderBy.Items.Clear();
 			this.comboBoxOrderBy.Items.Add("OrderByName");
@@ -989,7 +989,7 @@ namespace DMX_
 			this.comboBoxOrderBy.SelectedIndex = 3;
 		}
 
-		void UpdateTreeView1(int myDeviceNumber)
+		void UpdateTreeViewDeviceList(int myDeviceNumber)
 		{
 			this.treeViewDeviceList.Nodes[myDeviceNumber].Text =
 				myListOfDevices[myDeviceNumber].DeviceModelDescription;
@@ -1002,7 +1002,7 @@ namespace DMX_
 				myListOfDevices[myDeviceNumber].DmXstartAddress.ToString();
 		}
 
-		void TreeView2AfterSelect(object sender, TreeViewEventArgs e)
+		void TreeViewParametersAfterSelect(object sender, TreeViewEventArgs e)
 		{
 			indexParameters = e.Node.Index;
 			
@@ -1010,7 +1010,7 @@ namespace DMX_
 			SetTextFieldsPage2(indexParameters);
 		}
 
-		void TreeView3AfterSelect(object sender, TreeViewEventArgs e)
+		void TreeViewSensorsAfterSelect(object sender, TreeViewEventArgs e)
 		{
 			if (this.downloadDataComplete && this.isOkToStartSensorThread) {
 				// Same parent resolution as the device tree: a child row selects its sensor.
@@ -1019,10 +1019,10 @@ namespace DMX_
 			}
 		}
 
-		void ComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+		void ComboBoxOrderBy_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (this.myListOfDevices != null) {
-				// Suppresses TreeView1AfterSelect while the tree is cleared and refilled.
+				// Suppresses TreeViewDeviceListAfterSelect while the tree is cleared and refilled.
 				this.orderingList = true;
 				DMX_.Other.SortingClass mySorter = new SortingClass(this.myListOfDevices);
 				this.myListOfDevices = mySorter.OrderMyList(this.comboBoxOrderBy.SelectedIndex);
@@ -1039,7 +1039,7 @@ namespace DMX_
 			this.orderingList = false;
 		}
 
-		void TreeView1_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+		void TreeViewDeviceList_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
 		{
 			this.treeViewDeviceList.SelectedNode = e.Node;
 		}
@@ -1283,9 +1283,9 @@ namespace DMX_
 			this.treeViewDeviceList.Name = "treeViewDeviceList";
 			this.treeViewDeviceList.Size = new Size(283, 414);
 			this.treeViewDeviceList.TabIndex = 22;
-			this.treeViewDeviceList.AfterSelect += new TreeViewEventHandler(this.TreeView1AfterSelect);
-			this.treeViewDeviceList.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.TreeView1_NodeMouseClick);
-			this.treeViewDeviceList.MouseClick += new MouseEventHandler(this.TreeView1_Click);
+			this.treeViewDeviceList.AfterSelect += new TreeViewEventHandler(this.TreeViewDeviceListAfterSelect);
+			this.treeViewDeviceList.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.TreeViewDeviceList_NodeMouseClick);
+			this.treeViewDeviceList.MouseClick += new MouseEventHandler(this.TreeViewDeviceList_Click);
 			// 
 			// contextMenuStrip1
 			// 
@@ -1396,7 +1396,7 @@ namespace DMX_
 			this.comboBoxOrderBy.Name = "comboBoxOrderBy";
 			this.comboBoxOrderBy.Size = new Size(283, 21);
 			this.comboBoxOrderBy.TabIndex = 42;
-			this.comboBoxOrderBy.SelectedIndexChanged += new EventHandler(this.ComboBox1_SelectedIndexChanged);
+			this.comboBoxOrderBy.SelectedIndexChanged += new EventHandler(this.ComboBoxOrderBy_SelectedIndexChanged);
 			// 
 			// label30
 			// 
@@ -2256,7 +2256,7 @@ namespace DMX_
 			this.treeViewParameters.Name = "treeViewParameters";
 			this.treeViewParameters.Size = new Size(188, 170);
 			this.treeViewParameters.TabIndex = 0;
-			this.treeViewParameters.AfterSelect += new TreeViewEventHandler(this.TreeView2AfterSelect);
+			this.treeViewParameters.AfterSelect += new TreeViewEventHandler(this.TreeViewParametersAfterSelect);
 			// 
 			// label23
 			// 
@@ -2304,7 +2304,7 @@ namespace DMX_
 			this.treeViewSensors.Name = "treeViewSensors";
 			this.treeViewSensors.Size = new Size(188, 249);
 			this.treeViewSensors.TabIndex = 28;
-			this.treeViewSensors.AfterSelect += new TreeViewEventHandler(this.TreeView3AfterSelect);
+			this.treeViewSensors.AfterSelect += new TreeViewEventHandler(this.TreeViewSensorsAfterSelect);
 			// 
 			// tableLayoutPanel8
 			// 

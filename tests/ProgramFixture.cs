@@ -25,16 +25,16 @@ namespace DMX.Tests
         public ProgramFixture()
         {
             ManualResetEventSlim myFormsShown = new ManualResetEventSlim();
-            RdmController second = null;
-            DmXcontrollerForm first = null;
+            RdmController mainForm = null;
+            DmXcontrollerForm dmxForm = null;
             Thread myUiThread = new Thread(() =>
             {
                 ThreadManagement DLLManagement = new ThreadManagement();
                 InitializeStructure initializeStructure = new InitializeStructure();
                 byte[] currentReply = new byte[6];
-                first = new DmXcontrollerForm(DLLManagement, initializeStructure, currentReply);
-                second = new RdmController(first, DLLManagement, initializeStructure, currentReply);
-                MultiFormContext multiFormContext = new MultiFormContext(first, second);
+                dmxForm = new DmXcontrollerForm(DLLManagement, initializeStructure, currentReply);
+                mainForm = new RdmController(dmxForm, DLLManagement, initializeStructure, currentReply);
+                MultiFormContext multiFormContext = new MultiFormContext(dmxForm, mainForm);
                 myFormsShown.Set();
                 Application.Run(multiFormContext);
             });
@@ -42,8 +42,8 @@ namespace DMX.Tests
             myUiThread.IsBackground = true;
             myUiThread.Start();
             myFormsShown.Wait();
-            Main = second;
-            Dmx = first;
+            Main = mainForm;
+            Dmx = dmxForm;
             JoinInformations();
         }
 
