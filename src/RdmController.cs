@@ -84,7 +84,7 @@ namespace DMX_
 		int breakTime;
 		readonly ThreadManagement myThread;
 		readonly InitializeStructure myStructure;
-		Form1 myCheckForm;
+		FirmwareCheckForm myCheckForm;
 		ListView myCheckedListview;
 		List<IntelHexPage> mylistOfEEdata;
 		readonly byte[] myReply;
@@ -765,7 +765,7 @@ namespace DMX_
 		{
 			myCheckedListview = new ListView();
 			myListOfPage = new List<IntelHexPage>();
-			myCheckForm = new Form1(myListOfDevices, this);
+			myCheckForm = new FirmwareCheckForm(myListOfDevices, this);
 			myCheckForm.Show();
 		}
 

@@ -259,7 +259,7 @@ namespace DMX.Tests
         [Fact]
         public void UpgradeFirmwareFlashesTheCheckedFixture()
         {
-            Form1 check = p.OnUi(() => new Form1(p.Devices, p.Main));
+            FirmwareCheckForm check = p.OnUi(() => new FirmwareCheckForm(p.Devices, p.Main));
             ListView rows = ProgramFixture.Field<ListView>(check, "listViewDevices");
             Assert.Equal(new[] { Wash, Cove }, p.OnUi(() => rows.Items.Cast<ListViewItem>()
                 .Select(r => r.SubItems[1].Text).OrderBy(t => t).ToArray()));

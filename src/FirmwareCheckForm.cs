@@ -8,13 +8,13 @@ namespace DMX_
 	/// The firmware check window: lists the online fixtures that have a boot loader, and starts
 	/// flashing the checked ones with the hex file chosen.
 	/// </summary>
-	public class Form1 : Form
+	public class FirmwareCheckForm : Form
 	{
 		readonly RdmController myMainForm;
 		ListView listViewDevices;
 		Button buttonFlash;
 
-		public Form1(List<Dispositivo> myListOfDevices, RdmController myMainForm)
+		public FirmwareCheckForm(List<Dispositivo> myListOfDevices, RdmController myMainForm)
 		{
 			InitializeComponent();
 			this.myMainForm = myMainForm;
@@ -66,12 +66,12 @@ namespace DMX_
 			this.buttonFlash.Text = "Choose hex file and flash";
 			this.buttonFlash.Click += new EventHandler(this.ButtonFlashClick);
 			// 
-			// Form1
+			// FirmwareCheckForm
 			// 
 			this.ClientSize = new System.Drawing.Size(384, 262);
 			this.Controls.Add(this.listViewDevices);
 			this.Controls.Add(this.buttonFlash);
-			this.Name = "Form1";
+			this.Name = "FirmwareCheckForm";
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Upgrade Firmware";
 			this.ResumeLayout(false);
