@@ -23,14 +23,10 @@ namespace DMX_
         private string rdmProtocolVersion= string.Empty;
         private string firmwareVersion= string.Empty;
 
-        /// <summary>
-        /// Public field that also backs DmXstartAddress, so writes through either name land in the
-        /// same value.
-        /// </summary>
-        public int DmxStartAddress;
+        private int dmxStartAddress;
         private bool controller=false;
         private int deviceHours=0;
-        public int deviceModelId;
+        private int deviceModelId;
         private int footPrint=0;
         private bool identify;
         private int lampHours=0;
@@ -46,8 +42,8 @@ namespace DMX_
         private bool deviceOnline;
         private float bootSoftwareVersion;
         /// <summary>
-        /// The six-byte device id is kept in one array that both Dev and DevId return by reference,
-        /// so a caller writing into either changes this device's id.
+        /// The six-byte device id is kept in one array that DevId returns by reference, so a caller
+        /// writing into it changes this device's id.
         /// </summary>
         private readonly byte[] dev = new byte[6];
         private readonly TableOfModelIds myTable = new TableOfModelIds();
@@ -75,15 +71,6 @@ namespace DMX_
             get { return bootSoftwareVersion; }
             set { bootSoftwareVersion = value; }
         }
-        /*
-        *Gets the device static Id
-        */
-
-        public byte[] Dev
-        {
-            get { return dev; }
-        }
-
         public bool DeviceOnline
         {
             get { return deviceOnline; }
@@ -149,10 +136,10 @@ namespace DMX_
         /*
         *Gets the device current DMX start address
         */
-        public int DmXstartAddress
+        public int DmxStartAddress
         {
-            get { return DmxStartAddress; }
-            set { DmxStartAddress = value; }
+            get { return dmxStartAddress; }
+            set { dmxStartAddress = value; }
         }
 
         public string FirmwareVersion
@@ -387,8 +374,7 @@ namespace DMX_
         */
         public int DeviceModelId{
             // Setting the model id also re-derives the controller flag from the model table, so
-            // IsController always follows the latest DeviceModelId assigned through this property.
-            // Writing the public field deviceModelId directly skips that update.
+            // IsController always follows the latest DeviceModelId assigned.
             get{
                 return deviceModelId;
             }

@@ -189,7 +189,7 @@ namespace DMX_
             myListOfDevices[deviceNumber].SoftwareVersionId = System.Text.Encoding.UTF8.GetString(software);
             myListOfDevices[deviceNumber].SoftwareVersion = "V " + majorVersion.ToString() + "." + minorVersion.ToString();
             myListOfDevices[deviceNumber].NumberOfPersonalities = (data[12] << 8) | data[13];
-            myListOfDevices[deviceNumber].DmXstartAddress = (data[14] << 8) | data[15];
+            myListOfDevices[deviceNumber].DmxStartAddress = (data[14] << 8) | data[15];
             myListOfDevices[deviceNumber].SubDeviceCount = (data[16] << 8) | data[17];
             myListOfDevices[deviceNumber].SensorCount = data[18];
             myListOfDevices[deviceNumber].SetIdentify(responseIdentify);

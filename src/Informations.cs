@@ -309,7 +309,7 @@ namespace DMX_
         {
             if (myListOfDevices[indexDevices].IsController == true)
             {
-                myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmXstartAddress);
+                myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmxStartAddress);
                 myFootPrint.SetFootPrintLenght(myListOfDevices[indexDevices].FootPrint);
             }
             else
@@ -323,30 +323,30 @@ namespace DMX_
                         case (int)Definitions.ChannelsPersonality.one_channels:
                             // Example: with 96 channels per block, start address 2 gives channel
                             // 2*96-95 = 97.
-                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmXstartAddress * 96 - 95);
+                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmxStartAddress * 96 - 95);
                             myFootPrint.SetFootPrintLenght(myListOfDevices[indexDevices].FootPrint);
                             break;
                         case (int)Definitions.ChannelsPersonality.two_channels: // 2 channel 48
-                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmXstartAddress * 48 - 47);
+                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmxStartAddress * 48 - 47);
                             myFootPrint.SetFootPrintLenght(myListOfDevices[indexDevices].FootPrint);
                             break;
                         case (int)Definitions.ChannelsPersonality.four_channels: // 4 channel 24
-                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmXstartAddress * 24 - 23);
+                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmxStartAddress * 24 - 23);
                             myFootPrint.SetFootPrintLenght(myListOfDevices[indexDevices].FootPrint);
                             break;
                         case (int)Definitions.ChannelsPersonality.eight_channels: // 8 channel 12
-                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmXstartAddress * 12 - 11);
+                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmxStartAddress * 12 - 11);
                             myFootPrint.SetFootPrintLenght(myListOfDevices[indexDevices].FootPrint);
                             break;
                         case (int)Definitions.ChannelsPersonality.sixteen_channels: // 16 channel 6
-                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmXstartAddress * 6 - 5);
+                            myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmxStartAddress * 6 - 5);
                             myFootPrint.SetFootPrintLenght(myListOfDevices[indexDevices].FootPrint);
                             break;
                     }
                 }
                 else
                 {
-                    myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmXstartAddress);
+                    myFootPrint.SetFootPrintStart(myListOfDevices[indexDevices].DmxStartAddress);
                     myFootPrint.SetFootPrintLenght(myListOfDevices[indexDevices].FootPrint);
                 }
             }

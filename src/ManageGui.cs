@@ -403,7 +403,7 @@ namespace DMX_
 
                 // PersonalityNumber is 1-based, so personality 1 reads description item 0.
                 treeView1.Nodes[i].Nodes.Add("Personality: " + myListOfDevices[i].GetPersonalityDescriptionItem(myListOfDevices[i].PersonalityNumber - 1));
-                treeView1.Nodes[i].Nodes.Add("Start Address: " + myListOfDevices[i].DmXstartAddress);
+                treeView1.Nodes[i].Nodes.Add("Start Address: " + myListOfDevices[i].DmxStartAddress);
 
                 SetDeviceColor(myListOfDevices[i].Identify, i);
                 

@@ -56,7 +56,7 @@ namespace DMX_
                     orderBy = string.Compare(myDevice.DeviceId.Trim(), controlDevice.DeviceId.Trim()) > 0;
                     break;
                 case 2:
-                    orderBy = myDevice.DmXstartAddress < controlDevice.DmXstartAddress;
+                    orderBy = myDevice.DmxStartAddress < controlDevice.DmxStartAddress;
                     break;
             }
 

@@ -229,7 +229,7 @@ namespace DMX_
 					SoftwareVersionID.Text = this.myListOfDevices[deviceNumber].SoftwareVersionId;
 					SoftwareVersion.Text = this.myListOfDevices[deviceNumber].SoftwareVersion;
 					this.FootPrint.Text = this.myListOfDevices[deviceNumber].FootPrint.ToString();
-					this.DMXstartAddress.Text = this.myListOfDevices[deviceNumber].DmXstartAddress.ToString();
+					this.DMXstartAddress.Text = this.myListOfDevices[deviceNumber].DmxStartAddress.ToString();
 					this.SubDeviceCount.Text = this.myListOfDevices[deviceNumber].SubDeviceCount.ToString();
 					this.SensorCount.Text = this.myListOfDevices[deviceNumber].SensorCount.ToString();
 					this.PersonalityBox.Items.Clear();
@@ -999,7 +999,7 @@ namespace DMX_
 				myListOfDevices[myDeviceNumber].GetPersonalityDescriptionItem(
 					myListOfDevices[myDeviceNumber].PersonalityNumber - 1);
 			this.treeViewDeviceList.Nodes[myDeviceNumber].Nodes[2].Text = "Start Address: " +
-				myListOfDevices[myDeviceNumber].DmXstartAddress.ToString();
+				myListOfDevices[myDeviceNumber].DmxStartAddress.ToString();
 		}
 
 		void TreeViewParametersAfterSelect(object sender, TreeViewEventArgs e)

@@ -372,7 +372,7 @@ namespace DMX_
         /// <returns></returns>
         public unsafe string GetParameterValue(Dispositivo dispositivo, Parameters parameter)
         {
-            var dev = dispositivo.Dev;
+            var dev = dispositivo.DevId;
 
             fixed (byte* p = dev)
             {

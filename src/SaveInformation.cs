@@ -42,9 +42,9 @@ namespace DMX_
 
                     sendData[1] = (byte)(dmxAddress % 256);
 
-                    if (myListOfDevices[indexDevices].DmXstartAddress != dmxAddress)
+                    if (myListOfDevices[indexDevices].DmxStartAddress != dmxAddress)
                         if (SaveDmxAddress(myId, response, sendData, 0))
-                            myListOfDevices[indexDevices].DmXstartAddress = dmxAddress;
+                            myListOfDevices[indexDevices].DmxStartAddress = dmxAddress;
 
                     // ASCII encoding turns any non-ASCII character into '?'.
                     byte[] myFinalSend = System.Text.Encoding.ASCII.GetBytes(textBox16);

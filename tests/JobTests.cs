@@ -81,7 +81,7 @@ namespace DMX.Tests
             p.Call("ButtonGetInfoClick");
             p.JoinInformations();
 
-            Assert.Equal(123, p.Device(Controller).DmXstartAddress);
+            Assert.Equal(123, p.Device(Controller).DmxStartAddress);
             Assert.Equal("Start Address: 123", p.DeviceNode(Controller).Nodes[2].Text);
         }
 
@@ -103,7 +103,7 @@ namespace DMX.Tests
 
             Dispositivo wash = p.Device(Wash);
             Assert.Equal(label, wash.DeviceLabel.TrimEnd('\0'));
-            Assert.Equal(77, wash.DmXstartAddress);
+            Assert.Equal(77, wash.DmxStartAddress);
             Assert.Equal(2, wash.PersonalityNumber);
         }
 
