@@ -10,7 +10,7 @@ namespace DMX_
         public const int FensazoWriteEE = 61643;
         public const int BootVersionSoftwareId = 193;
         public const int CapturePreset = 4144;
-        public const int bootInfo = 65502;
+        public const int BootInfo = 65502;
         public const int ClearStatusId = 50;
         public const int DefaultSlotValue = 290;
         public const int DeviceHours = 1024;

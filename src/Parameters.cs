@@ -72,7 +72,7 @@ namespace DMX_
             // throws from the list indexer below.
             if (indexDevices < 0) throw new ArgumentOutOfRangeException(nameof(indexDevices));
 
-            var paramPdlText = new byte[2];
+            var requestedPid = new byte[2];
             // This is 150 bytes, the same capacity the RDM wrappers report to the driver, so the
             // driver may fill all of it.
             var response = new byte[150];
@@ -106,11 +106,11 @@ namespace DMX_
                             // of this one.
                             var resp = new byte[150];
 
-                            paramPdlText[0] = response[i];
-                            paramPdlText[1] = response[i + 1];
+                            requestedPid[0] = response[i];
+                            requestedPid[1] = response[i + 1];
                             // The result is the reply length the driver writes back; i moves to
                             // the next pair whatever it is.
-                            var descriptionLength = myRdmFunctions.GetParameterDescritpion(p, resp, paramPdlText);
+                            var descriptionLength = myRdmFunctions.GetParameterDescritpion(p, resp, requestedPid);
                             i += 2;
 
                             

@@ -781,7 +781,7 @@ namespace DMX_
         {
 
             var response = new byte[150];
-            GetGeneralRdMfunctions(p, response, Constants.bootInfo);
+            GetGeneralRdMfunctions(p, response, Constants.BootInfo);
             var buffer = new byte[14] ;
             Array.Copy(response, buffer, buffer.Length);
             return new Flash.BootInfo(buffer);

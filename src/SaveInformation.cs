@@ -11,7 +11,7 @@ namespace DMX_
     {
         private readonly RdmFunctions myRdmFunctions = new RdmFunctions();
 
-        public unsafe void Save(bool[] hasGetStatusToStop, bool[] hasProgressBarToStop, List<Dispositivo> myListOfDevices, int indexDevices, RdmController myForm, string numericUpDown1, string textBox16, ManageGui myGui, System.Windows.Forms.ComboBox comboBox1, int comboBoxIndex)
+        public unsafe void Save(bool[] hasGetStatusToStop, bool[] hasProgressBarToStop, List<Dispositivo> myListOfDevices, int indexDevices, RdmController myForm, string dmxAddressText, string deviceLabel, ManageGui myGui, System.Windows.Forms.ComboBox comboBox1, int comboBoxIndex)
         {
                 // Both stop flags are raised before the bounds check, so the loops for this index
                 // are told to stop even when no device is saved.
@@ -36,7 +36,7 @@ namespace DMX_
 
 
 
-                    int dmxAddress = int.Parse(numericUpDown1);
+                    int dmxAddress = int.Parse(dmxAddressText);
                     // High byte first: address 300 is sent as 1, 44.
                     sendData[0] = (byte)(dmxAddress / 256);
 
@@ -47,13 +47,13 @@ namespace DMX_
                             myListOfDevices[indexDevices].DmxStartAddress = dmxAddress;
 
                     // ASCII encoding turns any non-ASCII character into '?'.
-                    byte[] myFinalSend = System.Text.Encoding.ASCII.GetBytes(textBox16);
+                    byte[] myFinalSend = System.Text.Encoding.ASCII.GetBytes(deviceLabel);
 
                     // NULs at either end are ignored, so a NUL-padded label equals the same text
                     // unpadded.
-                    if (myListOfDevices[indexDevices].DeviceLabel.Trim('\0') != textBox16.Trim('\0'))
+                    if (myListOfDevices[indexDevices].DeviceLabel.Trim('\0') != deviceLabel.Trim('\0'))
                         if (SaveDeviceLabel(myId, response, myFinalSend, 0))
-                            myListOfDevices[indexDevices].DeviceLabel = textBox16;
+                            myListOfDevices[indexDevices].DeviceLabel = deviceLabel;
                         
                 // Both pages are refreshed even when nothing was written.
                 myForm.SetTextFieldsPage1(indexDevices);    // set the text at the corresponding index
