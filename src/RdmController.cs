@@ -19,7 +19,7 @@ namespace DMX_
 	public class RdmController : Form
 	{
 		public const int MaxDeviceSupported = 50;
-		protected System.Threading.Thread WriteDmxbUfferThread;
+		protected System.Threading.Thread WriteDmxBufferThread;
 		Thread myInformationsThread;
 		/// <summary>
 		/// One stop flag per device index, 100 slots each, shared with the sensor loops.
@@ -360,7 +360,7 @@ namespace DMX_
 			if (this.count > 0) {
 				this.myGui.ListBoxAdd("\n\rDevice Count: " + this.count, this.listBox1);
 			
-				Console.WriteLine("" + this.count);
+				Console.WriteLine(this.count);
 				this.myThread.StartThread();
 				StartInformationsRoutine();
 			} else
@@ -481,7 +481,7 @@ namespace DMX_
 		public void StartSupportedParametersRoutine(int indexDevices)
 		{
 			try {
-				if (indexDevices < this.myListOfDevices.Count()) {
+				if (indexDevices < this.myListOfDevices.Count) {
 					Console.WriteLine("index " + indexDevices);
 				
 					this.myListOfDevices[indexDevices].ClearParametersList();
@@ -721,7 +721,7 @@ namespace DMX_
 		{
 			// Six bytes form the destination UID. Unicast copies the selected device's own UID.
 			byte[] devId = new byte[6];
-			Console.WriteLine("" + this.comboBox2.SelectedIndex);
+			Console.WriteLine(this.comboBox2.SelectedIndex);
 			// The cases match the strings added in AddComboBoxSet, so renaming one of those
 			// constants changes both places.
 			switch (comboBox2.SelectedItem.ToString()) {
@@ -848,7 +848,7 @@ namespace DMX_
 			// list.
 			int parameterIndex = this.treeViewParameters.SelectedNode.Index;
 			Parameters parameter = device.ListOfParameters[parameterIndex];
-			this.ParamSetGetValue.Text = "" + myRdmFunctions.GetParameterValue(device, parameter);
+			this.ParamSetGetValue.Text = myRdmFunctions.GetParameterValue(device, parameter);
 		}
 
 		void Identify()
@@ -1024,13 +1024,13 @@ namespace DMX_
 			if (this.myListOfDevices != null) {
 				// Suppresses TreeViewDeviceListAfterSelect while the tree is cleared and refilled.
 				this.orderingList = true;
-				DMX_.Other.SortingClass mySorter = new SortingClass(this.myListOfDevices);
+				SortingClass mySorter = new SortingClass(this.myListOfDevices);
 				this.myListOfDevices = mySorter.OrderMyList(this.comboBoxOrderBy.SelectedIndex);
 				this.myGui.ClearNodes(this.treeViewDeviceList);
 				for (int deviceIndex = 0; deviceIndex < this.myListOfDevices.Count; deviceIndex++) {
 					// Only devices marked online get a node.
 					if (myListOfDevices[deviceIndex].DeviceOnline)
-						this.myGui.TreeView1Add(deviceIndex, myListOfDevices, this.myListOfDevices.Count());
+						this.myGui.TreeView1Add(deviceIndex, myListOfDevices, this.myListOfDevices.Count);
 				}
 
 				this.myGui.UpdateFontTreeview(0, myListOfDevices, myListOfDevices.Count);
