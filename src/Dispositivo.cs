@@ -421,7 +421,7 @@ namespace DMX_
         /*
         *Gets the device parameters description
         */
-        public string GetParametersDescritpionItem(int i)
+        public string GetParametersDescriptionItem(int i)
         {
             if(ListOfParameters.Count > i){
                 return ListOfParameters[i].GetDescription();
@@ -502,8 +502,8 @@ namespace DMX_
         /*
         *Sets the device parameters description
         */
-        public void SetParametersDescritpionItem(string parametersDescritpion, int parameterNumber){
-            ListOfParameters[parameterNumber].SetDescription(parametersDescritpion);
+        public void SetParametersDescriptionItem(string parametersDescription, int parameterNumber){
+            ListOfParameters[parameterNumber].SetDescription(parametersDescription);
         }
 
         public void SetPdlSize(int pdlSize, int parameterNumber){

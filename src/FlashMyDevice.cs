@@ -173,15 +173,15 @@ namespace DMX_
                 {
                     dataArraySumm += data[ArrayIndex];
                 }
-                int quequeTr = 0;
+                int queueTries = 0;
                 myRdmFunctions.WriteEE(p, queueMessage, data, (byte)data.Length);
 
                 // Polls while the reply code is 9, at most 10 times 5 ms apart.
-                while ((9 == myRdmFunctions.GetQuequeMessage(p, queueMessage)) && (quequeTr < 10))
+                while ((9 == myRdmFunctions.GetQueuedMessage(p, queueMessage)) && (queueTries < 10))
                 {
-                    Console.WriteLine("Richiesta numero: " + quequeTr + " all'indirizzo" + addressPage);
+                    Console.WriteLine("Richiesta numero: " + queueTries + " all'indirizzo" + addressPage);
                     Wait(5);
-                    quequeTr++;
+                    queueTries++;
                 }
                 // The device returns the sum big-endian in bytes 5 and 6; a payload sum above
                 // 65535 can never match.
@@ -265,7 +265,7 @@ namespace DMX_
                 byte[] queueMessage = new byte[150];
                 //Intanto avvio lo stopwatch per misurare il tempo di esecuzione
                 myStopWatchQueue.Start();
-                int quequeTr = 0; //Per contare quante volte sono andato in coda
+                int queueTries = 0; //Per contare quante volte sono andato in coda
                 // A reply of 2 is a send error; the page is retried on the next pass without
                 // polling the queue.
                 if (myRdmFunctions.SendPage(p, queueMessage, data, (byte)data.Length) == Definitions.E120ResponseTypeNackReason) //Se mi da in risposta errore
@@ -279,11 +279,11 @@ namespace DMX_
                     Wait(StaticConstants.WaitBeforeQueue);
                     // Polls until the reply code is 7, at most 10 times, then checks whatever
                     // answer is in the buffer.
-                    while ((7 != myRdmFunctions.GetQuequeMessage(p, queueMessage)) && (quequeTr < 10))
+                    while ((7 != myRdmFunctions.GetQueuedMessage(p, queueMessage)) && (queueTries < 10))
                     {
-                        Console.WriteLine("Richiesta numero: " + quequeTr + " all'indirizzo" + addressPage);
+                        Console.WriteLine("Richiesta numero: " + queueTries + " all'indirizzo" + addressPage);
                         Wait(5);
-                        quequeTr++;
+                        queueTries++;
                     }
                     int SumCode = queueMessage[5] * 256 + queueMessage[6];
                     if (dataArraySumm == SumCode)

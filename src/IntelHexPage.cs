@@ -8,7 +8,7 @@ namespace DMX_
     /// </summary>
     public class IntelHexPage
     {
-        readonly byte[] extendedOffeset = new byte[2];
+        readonly byte[] extendedOffset = new byte[2];
 
         private byte[] checksum = new byte[2];
         private byte dataType;
@@ -28,13 +28,13 @@ namespace DMX_
         {
             return dataType;
         }
-        public byte[] GetDimentsion()
+        public byte[] GetDimension()
         {
             return dimension;
         }
-        public byte[] GetExtendedOffeset()
+        public byte[] GetExtendedOffset()
         {
-            return extendedOffeset;
+            return extendedOffset;
         }
         public byte[] GetOffset()
         {
@@ -69,9 +69,9 @@ namespace DMX_
         /// <summary>
         /// Only the low byte is written. The high byte always stays 0.
         /// </summary>
-        public void SetExtendedOffeset(byte extendedOffeset)
+        public void SetExtendedOffset(byte extendedOffset)
         {
-            this.extendedOffeset[1] = extendedOffeset;
+            this.extendedOffset[1] = extendedOffset;
         }
         public void SetOffset(byte[] offset)
         {

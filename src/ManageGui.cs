@@ -180,7 +180,7 @@ namespace DMX_
                 // indexDevices must be a valid index into myListOfDevices. Each description goes
                 // through TreeView2Add, which marshals on its own.
                 for (int i = 0; i < myListOfDevices[indexDevices].NumberOfParameters; i++)//in questo codice inizializzo la parte grafica con i parametri del dispoitivo
-                    TreeView2Add(myListOfDevices[indexDevices].GetParametersDescritpionItem(i));
+                    TreeView2Add(myListOfDevices[indexDevices].GetParametersDescriptionItem(i));
         }
 
         public void SetLabelText(int value)

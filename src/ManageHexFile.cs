@@ -58,7 +58,7 @@ namespace DMX_
 
                 // Only offset bytes 2 and 3 are used, so addresses are 16-bit (0..65535). The page
                 // of the record's last byte counts, since a record may run into the next page.
-                int numberOfPage = (myOffset[2] * 256 + myOffset[3] + myFirstList[i].GetDimentsion()[0] - 1) / bytesPerPage;
+                int numberOfPage = (myOffset[2] * 256 + myOffset[3] + myFirstList[i].GetDimension()[0] - 1) / bytesPerPage;
 
                 if (offsetCalculated < numberOfPage) offsetCalculated = numberOfPage;
             }
@@ -95,12 +95,12 @@ namespace DMX_
             for (int i = 0; i < myListOfLines.Count; i++)
             {
 
-                for (int j = 0; j < myListOfLines[i].GetDimentsion()[0]; j++)//per tutti i dati finchè non raggiungo il limite di bytes di data
+                for (int j = 0; j < myListOfLines[i].GetDimension()[0]; j++)//per tutti i dati finchè non raggiungo il limite di bytes di data
                 {                                        //nb l'extended offset è 32 bit e non su un singolo byty
                   // Only records whose extended offset is zero are written into pages, only their
                   // own bytes, and a byte past the page's end goes on into the next page.
                   int position = GetPositionInsideThePage(myListOfLines[i].GetOffset(), bytesPerPage) + j;
-                  if (myListOfLines[i].GetExtendedOffeset()[0] == 0 && myListOfLines[i].GetExtendedOffeset()[1] == 0)
+                  if (myListOfLines[i].GetExtendedOffset()[0] == 0 && myListOfLines[i].GetExtendedOffset()[1] == 0)
                             myListOfPages[GetPageNumber(myListOfLines[i].GetOffset(), bytesPerPage) + position / bytesPerPage].SetDataWithIndex(myListOfLines[i].GetData()[j], position % bytesPerPage);
                     
                 }
@@ -180,7 +180,7 @@ namespace DMX_
            // unchanged. Data padding must be zero here, which is why a zero-padded control copy is
            // checked.
            int dataCheck = myPage.GetOffset()[0] + myPage.GetOffset()[1] + myPage.GetOffset()[2] + myPage.GetOffset()[3] + checkData
-                + myPage.GetDimentsion()[0];
+                + myPage.GetDimension()[0];
             // The final % 256 maps a sum of 0 to checksum 0 rather than 256.
             dataCheck = (256 - (dataCheck % 256)) % 256;
 
@@ -292,8 +292,8 @@ namespace DMX_
             recordControl.SetDataType(myDataType);
         
 
-            record.SetExtendedOffeset(GetExtendedOffset());
-            recordControl.SetExtendedOffeset(GetExtendedOffset());
+            record.SetExtendedOffset(GetExtendedOffset());
+            recordControl.SetExtendedOffset(GetExtendedOffset());
 
 
             byte[] checkSum = new byte[2];
@@ -307,9 +307,9 @@ namespace DMX_
 
             // Records under a nonzero extended address are trimmed to their real length and kept
             // for EE data.
-            if (record.GetExtendedOffeset()[0] != 0 || record.GetExtendedOffeset()[1] != 0)
+            if (record.GetExtendedOffset()[0] != 0 || record.GetExtendedOffset()[1] != 0)
             {
-                for (byte i = 0; i < record.GetDimentsion()[0]; i++) { toinsertInEEdataPage[i] = record.GetData()[i]; }
+                for (byte i = 0; i < record.GetDimension()[0]; i++) { toinsertInEEdataPage[i] = record.GetData()[i]; }
                 record.SetData(toinsertInEEdataPage);
                 myListOfEEdata.Add(record);
             }

@@ -43,7 +43,7 @@ namespace DMX_
             // filled at index 3.
             var currentNumberOfPar = myListOfDevices[indexDevices].NumberOfParameters;
             myListOfDevices[indexDevices].AddParameters();
-            myListOfDevices[indexDevices].SetParametersDescritpionItem(desc, currentNumberOfPar);
+            myListOfDevices[indexDevices].SetParametersDescriptionItem(desc, currentNumberOfPar);
             myListOfDevices[indexDevices].SetPid(code, currentNumberOfPar);
             myListOfDevices[indexDevices].SetPdlSize(pdl, currentNumberOfPar);
             myListOfDevices[indexDevices].SetDataType(dataType, currentNumberOfPar);
@@ -110,7 +110,7 @@ namespace DMX_
                             requestedPid[1] = response[i + 1];
                             // The result is the reply length the driver writes back; i moves to
                             // the next pair whatever it is.
-                            var descriptionLength = myRdmFunctions.GetParameterDescritpion(p, resp, requestedPid);
+                            var descriptionLength = myRdmFunctions.GetParameterDescription(p, resp, requestedPid);
                             i += 2;
 
                             

@@ -262,7 +262,7 @@ namespace DMX_
 					if (this.indexDevices < this.myListOfDevices.Count) {
 					
 						this.ParamDescText.Text =
-							myListOfDevices[indexDevices].GetParametersDescritpionItem(param);
+							myListOfDevices[indexDevices].GetParametersDescriptionItem(param);
 						this.ParamCodeText.Text = myListOfDevices[indexDevices].GetPid(param);
 						this.ParamPDLText.Text = myListOfDevices[indexDevices].GetPdlSize(param).ToString();
 						this.ParamDataText.Text = myFun.DataType(this.myListOfDevices[indexDevices].GetDataType(param));
@@ -502,7 +502,7 @@ namespace DMX_
 			this.downloadDataComplete = true;
 			// After the parameter download the view goes back to the first device.
 			this.indexDevices = 0;
-			this.myListOfDevices[indexDevices].GetParametersDescritpionItem(0);
+			this.myListOfDevices[indexDevices].GetParametersDescriptionItem(0);
 			SetTextFieldsPage2(indexDevices);
 			this.myGui.DisplayIndex(this.myListOfDevices, this.downloadDataComplete, this.indexDevices);
 		}

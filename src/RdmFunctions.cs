@@ -45,7 +45,7 @@ namespace DMX_
 
         /// <summary>
         /// maxSize is both in and out: the caller passes the buffer capacity and the driver writes
-        /// back the reply length, which GetParameterDescritpion returns. A byte[] is blittable, so
+        /// back the reply length, which GetParameterDescription returns. A byte[] is blittable, so
         /// it stays pinned during the call and whatever the driver writes into dataPtr is visible
         /// to the caller.
         /// </summary>
@@ -228,12 +228,12 @@ namespace DMX_
         }
 
         /// <summary>
-        ///     Gets the queque message
+        ///     Gets the queued message
         /// </summary>
         /// <param name="p"></param>
         /// <param name="response"></param>
         /// <returns></returns>
-        public unsafe int GetQuequeMessage(byte* p, byte[] response)
+        public unsafe int GetQueuedMessage(byte* p, byte[] response)
         {
             // The payload is one byte holding 1. This path returns the reply length the driver
             // writes back, not the response type.
@@ -351,7 +351,7 @@ namespace DMX_
         /// <param name="resp"></param>
         /// <param name="data"></param>
         /// <returns></returns>
-        public unsafe uint GetParameterDescritpion(byte* p, byte[] resp, byte[] data)
+        public unsafe uint GetParameterDescription(byte* p, byte[] resp, byte[] data)
         {
             uint myArrayLength = 150;
             ushort pResponseType = 0;

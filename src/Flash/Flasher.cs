@@ -164,7 +164,7 @@ namespace DMX_.Flash
                 Thread.Sleep(StaticConstants.WaitBeforeQueue);
                 // Polls the queued message until the call returns 7, at most 10 times. When tries
                 // run out, answer holds whatever the last poll left there.
-                while ((myRdmFunctions.GetQuequeMessage(p, answer) != 7) && tries < 10)//mentre sta "scodando"
+                while ((myRdmFunctions.GetQueuedMessage(p, answer) != 7) && tries < 10)//mentre sta "scodando"
                 {
                     Console.WriteLine("Richiesta numero: " + tries + " all'indirizzo " + i);
                     Thread.Sleep(5);
