@@ -19,7 +19,7 @@ namespace DMX_
                 while (!hasGetStatusToStop[indexDevices])
                 {
                     myRdmFunctions.GetIdentifyDevice(tempDevice, queueMessage);
-                    myGui.IsAlive((myRdmFunctions.GetIdentifyDevice(tempDevice, queueMessage) == 0), indexDevices);
+                    myGui.IsAlive((myRdmFunctions.GetIdentifyDevice(tempDevice, queueMessage) == Definitions.E120ResponseTypeAck), indexDevices);
                     Thread.Sleep(5000);
                 }
             }

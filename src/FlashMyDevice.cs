@@ -100,9 +100,9 @@ namespace DMX_
                 int tryToSetInBoot = 0;
                 // The flash total before this device, so a failure adds only its pages left.
                 int flashedBefore = myMainForm.GetTotalNumberOfFlash();
-                // Zero means the device accepted the request; the loop makes up to seven attempts
+                // An ACK means the device accepted the request; the loop makes up to seven attempts
                 // before giving up.
-                while (SetDeviceInBootloader(tempDevice, true) != 0)
+                while (SetDeviceInBootloader(tempDevice, true) != Definitions.E120ResponseTypeAck)
                 {
                     Wait(10); //Avevo messo questa attesa dah verificare, in quanto, ho visto che funziona
                               //quando il device viene inserito correttamente

@@ -66,7 +66,7 @@ namespace DMX_.Flash
                 BootInfo info = new RdmFunctions().GetRDMbootInfo(prtDeviceId);
                 // A non-zero return means the boot request was refused. After seven failed tries
                 // (tries 0 through 6) the device is skipped and left as it was.
-                while (SetDeviceInBootloader(prtDeviceId, true) != 0)// tell the device has to enter in Bootloader mode
+                while (SetDeviceInBootloader(prtDeviceId, true) != Definitions.E120ResponseTypeAck)// tell the device has to enter in Bootloader mode
                 {
                     Thread.Sleep(100);
 
